@@ -1,0 +1,24 @@
+using System;
+using System.Text;
+
+namespace FourQLInterpreter.Exceptions
+{
+    public class ExceptionUtils
+    {
+        public static string GetMessagesWithInners(Exception exception)
+        {
+            var messages = new StringBuilder(exception.Message);
+
+            var innerEx = exception.InnerException;
+            while (innerEx != null)
+            {
+                messages.Append(String.Format("\nReason: "));
+                messages.Append(innerEx.Message);
+                innerEx = innerEx.InnerException;
+            }
+
+            return messages.ToString();
+        }
+
+    }
+}

@@ -1,0 +1,45 @@
+using FourqlModeler.ViewModels;
+using FourQLInterpreter.WSM;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace FourqlModeler.Views
+{
+    /// <summary>
+    /// Interaction logic for HistoryView.xaml
+    /// </summary>
+    public partial class HistoryView : UserControl
+    {
+        private object sender;
+        private ModuleView parent;
+        public HistoryView(EvaluationHistory wsmData, object sender, ModuleView moduleView)
+        {
+            this.sender = sender;
+            this.parent = moduleView;
+            InitializeComponent();
+            this.HistoryViewModel.Module = wsmData.EvaluatedModule;
+            this.HistoryViewModel.Events = ViewModels.HistoryViewModel.BuildEvents(wsmData);
+        }
+
+        private void ButtonBase_OnClick(Object o, RoutedEventArgs e)
+        {
+            parent.OpenWsmMeldRuleVertices(sender, e);
+        }
+
+        private bool _noChangeHidden=false;
+
+        private void ShowHide_OnClick(Object o, RoutedEventArgs e)
+        {
+            _noChangeHidden = !_noChangeHidden;
+            if (_noChangeHidden)
+            {
+                hide_btn.Content = "Show 'NO__CHANGE'";
+            }
+            else
+            {
+                hide_btn.Content = "Hide 'NO__CHANGE'";
+            }
+        }
+    }
+}

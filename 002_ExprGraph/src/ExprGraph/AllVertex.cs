@@ -1,0 +1,13 @@
+using GraphX;
+
+namespace FourqlModeler.Views.GraphExtensions.ExprGraph
+{
+    public class AllVertex : QuantifierVertex
+    {
+        public AllVertex()
+            :base()
+        {
+            Operation = "All";
+        }
+    }
+}

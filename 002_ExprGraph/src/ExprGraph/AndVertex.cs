@@ -1,0 +1,13 @@
+using GraphX;
+
+namespace FourqlModeler.Views.GraphExtensions.ExprGraph
+{
+    public class AndVertex : OperationVertex
+    {
+        public AndVertex()
+            :base()
+        {
+            Operation = "A";
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace FourqlModeler.Views.GraphExtensions.ExprGraph
+{
+    public class ModuleVertex : OperationVertex
+    {
+        public string ModuleName { get; set; }
+
+        public ModuleVertex()
+            :base()
+        {
+            Operation = "M";
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace FourqlModeler.Views.GraphExtensions.ExprGraph
+{
+    public class OperationVertex : PatternVertex
+    {
+        public string Operation { get; set; }
+
+        public OperationVertex()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace FourqlModeler.Views.GraphExtensions.ExprGraph
+{
+    public class PatternVertex : LogicValueVertex
+    {
+        public string Pattern { get; set; }
+
+        public PatternVertex()
+            : base()
+        {
+        }
+    }
+}

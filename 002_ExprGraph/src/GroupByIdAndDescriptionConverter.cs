@@ -1,0 +1,21 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+using FourqlModeler.ViewModels;
+
+namespace FourqlModeler.Views.ValueConverters
+{
+    public class GroupByIdAndDescriptionConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            var grp = (value as ErrorDesc);
+            return $"#{grp.GroupId}. {grp.Description}";
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace FourqlParser.Structures {
+    public enum LogicValue { FALSE, UNKNOWN, INCONSISTENT, TRUE }
+}

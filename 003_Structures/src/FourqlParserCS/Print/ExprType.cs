@@ -1,0 +1,3 @@
+namespace FourqlParser.Structures.Print {
+public enum ExprType { Or, And, Not, Module, Quantifier}
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Linq;
+
+namespace FourqlParser.Structures.Print
+{
+    public class ValuePrinter
+    {
+        public static String ToValueString(ValueHolder value)
+        {
+            return ToValueString(value.Value, value.Type);
+        }
+
+        public static String ToValueString(Object value, DomainType type)
+        {
+            switch (type)
+            {
+                case DomainType.STRING:
+                    return String.Format("\"{0}\"", value);
+                case DomainType.LOGIC:
+                    return value.ToString().ToLower();
+                case DomainType.REAL:
+                    var numString = value.ToString();
+                    return numString.Contains('.') ? numString : numString + ".0";
+                case DomainType.DATE:
+                    DateTime dateTimeDate = (DateTime)value;
+                    return dateTimeDate.ToString("dd-MM-yyyy");
+                case DomainType.DATE_TIME:
+                    return ((DateTime)value).ToString("dd-MM-yyyy HH:mm");
+                default:
+                    return value.ToString();
+            }
+        }
+    }
+}
