@@ -89,8 +89,8 @@ namespace FourQLInterpreter.InternalModules
                 Name = "eq",
                 PrimitiveDomains = new Dictionary<int, DomainType>()
                 {
-                    { 0, DomainType.UNDEFINED },
-                    { 1, DomainType.UNDEFINED }
+                    { 0, DomainType.LITERAL },
+                    { 1, DomainType.LITERAL }
                 }
             });
             Relations.Add(new Relation()
@@ -116,8 +116,8 @@ namespace FourQLInterpreter.InternalModules
                 Name = "eqS",
                 PrimitiveDomains = new Dictionary<int, DomainType>()
                 {
-                    { 0, DomainType.SYMBOL },
-                    { 1, DomainType.SYMBOL }
+                    { 0, DomainType.LITERAL },
+                    { 1, DomainType.LITERAL }
                 }
             });
             Relations.Add(new Relation()
@@ -134,8 +134,8 @@ namespace FourQLInterpreter.InternalModules
                 Name = "eqDT",
                 PrimitiveDomains = new Dictionary<int, DomainType>()
                 {
-                    { 0, DomainType.DATETIME },
-                    { 1, DomainType.DATETIME }
+                    { 0, DomainType.DATE_TIME },
+                    { 1, DomainType.DATE_TIME }
                 }
             });
             Relations.Add(new Relation()
@@ -360,7 +360,7 @@ namespace FourQLInterpreter.InternalModules
                         return LogicValue.FALSE;
                     break;
                 default:
-                    return LogicValue.UNDEFINED;
+                    return LogicValue.UNKNOWN;
             }
 
             return LogicValue.TRUE;

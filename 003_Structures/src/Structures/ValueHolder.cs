@@ -1,5 +1,4 @@
 using System;
-using FourqlParser.Structures.Exceptions;
 using FourqlParser.Structures.Utils;
 
 namespace FourqlParser.Structures {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FourQLInterpreter.DBMSDrivers;
 using FourQLInterpreter.Reasoning.Explanation;
 using FourqlParser.StaticAnalysis;
 using FourqlParser.Structures;

@@ -108,7 +108,7 @@ namespace FourQLInterpreter.WSM
 		protected EvaluationEvent GenerateFacts (Rule rule, LogicValue value)
 		{
 			var varNames = from val in rule.Head.Values
-			               where val.Type.Equals (DomainType.variable)
+			               where val.Type.Equals (DomainType.VARIABLE)
 			               select val.Value.ToString ();
 			var modRefExprsMap = FourqlParser.StaticAnalysis.ExprVariableGatherer.findVariablesOfLiteral (CurrentModule, rule.Head);
 
@@ -136,7 +136,7 @@ namespace FourQLInterpreter.WSM
 					eventFacts.AddFact (fact, truth);
 
 					//  If value is equal to Negation => must add negated fact too
-					if (value.Equals (LogicValue.NEGATION)) {
+					if (value.Equals (LogicValue.INCONSISTENT)) {
 						// Add negated fact to model
 						var notFact = new Fact{ IsNegative = !fact.IsNegative, Values = fact.Values, RelationName = fact.RelationName };
 						FactResult notTruth = _model.AddFact (notFact, true);
@@ -166,7 +166,7 @@ namespace FourQLInterpreter.WSM
 				ParserContext = null,
 				RelationName = rule.Head.RelationName,
 				Values = (from val in rule.Head.Values
-				         select val.Type.Equals (DomainType.variable) ? variableValues [val.Value.ToString ()] : val).ToList ()
+				         select val.Type.Equals (DomainType.VARIABLE) ? variableValues [val.Value.ToString ()] : val).ToList ()
 			};
 			return fact;
 		}
@@ -177,8 +177,8 @@ namespace FourQLInterpreter.WSM
 			while (!modelChanged) {
 				modelChanged = true;
 				foreach (Rule rule in CurrentModule.Rules) {
-					Log.Debug ("Generating " + LogicValue.NEGATION + " facts from rule: " + rule.ToString ());
-					EvaluationEvent result = GenerateFacts (rule, LogicValue.NEGATION);
+					Log.Debug ("Generating " + LogicValue.INCONSISTENT + " facts from rule: " + rule.ToString ());
+					EvaluationEvent result = GenerateFacts (rule, LogicValue.INCONSISTENT);
 					Log.Debug ("Generated " + result.ToString());
 					modelChanged = HasModelChanged (result) ? false : modelChanged;
 				}
@@ -200,7 +200,7 @@ namespace FourQLInterpreter.WSM
 					break;
 				}
 				else {
-					ClearRelations (LogicValue.NEGATION);
+					ClearRelations (LogicValue.INCONSISTENT);
 				}
 			}
 			if (SaveHistory) {

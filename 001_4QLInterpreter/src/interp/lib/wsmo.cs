@@ -53,7 +53,7 @@ namespace FourQLInterpreter.WSM
 
 		protected override void FindCorrection ()
 		{
-			GenerateFrom (LogicValue.NEGATION);
+			GenerateFrom (LogicValue.INCONSISTENT);
 		}
 
 		protected override void Prepare ()

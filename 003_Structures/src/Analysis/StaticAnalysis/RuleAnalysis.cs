@@ -37,7 +37,7 @@ namespace FourqlParser.StaticAnalysis {
             try {
                 int errorsSize = errors == null ? 0 : errors.Count;
                 //first check if head of a rule is semantically OK
-                LiteralAnalysis.checkLiteral(this.StartingModule, Rule.Head, errors);
+                LiteralAnalysis.checkLiteral(this.StartingModule, Rule.Head, errors, true);
 
                 //if head is semantically bad return (besides wrong relation there can't be any errors)
                 if (errors != null && errors.Count != errorsSize)
@@ -62,7 +62,7 @@ namespace FourqlParser.StaticAnalysis {
                 }
             }
             catch (Exception e) {
-                throw new Exception(String.Format("Error while checking rule: {0} of module '{1}'", new ProgramPrinter(true).append(Rule, appendNewLineAfter:true).Done(), StartingModule.Name), e);
+                throw new Exception(String.Format("Error while checking rule: {0} of module '{1}'", new ProgramPrinter(true).append(Rule, endWithNewLine:true).Done(), StartingModule.Name), e);
             }
         }
 
@@ -76,12 +76,12 @@ namespace FourqlParser.StaticAnalysis {
                 //if so then an error is thrown
                 if (headVariables.ContainsKey(currBoundVariable.VariableName)) {
                     AnalysisUtils.pushError(Rule.Body, String.Format("Bound variable '{0}' from rule '{1}' cannot appear in the head of the rule! ",
-                        currBoundVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, appendNewLineAfter: true).Done()), errors);
+                        currBoundVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, endWithNewLine: true).Done()), errors);
                 }
                 //if it is the case when a module of a domain is empty - do not check variables
                 if (currBoundVariable.Module == null) {
                     AnalysisUtils.pushError(Rule.Body, String.Format("Domain of bound variable '{0}' from rule '{1}' comes from a non-existant module! ",
-                        currBoundVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, appendNewLineAfter: true).Done()), errors);
+                        currBoundVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, endWithNewLine: true).Done()), errors);
                 }
             }
         }
@@ -100,7 +100,7 @@ namespace FourqlParser.StaticAnalysis {
                 if (!exprVariables.ContainsKey(currVariable.VariableName)) {
                     //variable is always defined by some domain
                     AnalysisUtils.pushError(Rule.Body, String.Format("There is no variable '{0}' in the body of the rule: {1}",
-                        currVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, appendNewLineAfter: true).Done()), errors);
+                        currVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, endWithNewLine: true).Done()), errors);
                 } else {
                     try {
                         checkVariable(currVariable, exprVariables[currVariable.VariableName].ElementAt(0));
@@ -108,10 +108,10 @@ namespace FourqlParser.StaticAnalysis {
                     catch (Exception e) {
                         if (errors == null)
                             throw new Exception(String.Format("Definitions of variable '{0}' in the head and body of the rule: {1} differ",
-                                currVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, appendNewLineAfter: true).Done()), e);
+                                currVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, endWithNewLine: true).Done()), e);
                         else
                             AnalysisUtils.pushError(Rule, String.Format("Definitions of variable '{0}' in the head and body of the rule: {1} differ: {2}",
-                                currVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, appendNewLineAfter: true).Done(), e.Message), errors);
+                                currVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, endWithNewLine: true).Done(), e.Message), errors);
                     }
                 }
             }

@@ -19,7 +19,7 @@ namespace FourqlParser.StaticAnalysis
             int currentParamIndex = 0;
             foreach (var param in literal.Values)
             {
-                if (param.Type == Value.Variable)
+                if (param.Type == DomainType.VARIABLE)
                 {
                     VariableRef varRef = new VariableRef
                     {

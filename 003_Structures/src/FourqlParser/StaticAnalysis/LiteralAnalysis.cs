@@ -40,7 +40,7 @@ namespace FourqlParser.StaticAnalysis
             for (int paramIndex = 0; paramIndex < literal.Values.Count; paramIndex++)
             {
                 ValueHolder value = literal.Values.ElementAt(paramIndex);
-                if (value.Type == Value.Variable)
+                if (value.Type == DomainType.VARIABLE)
                 {
                     if (!allowVariables)
                     {
