@@ -1,6 +1,6 @@
 // Stand-in for AvalonEdit (ICSharpCode.AvalonEdit, not served here): a TextEditor around a plain WPF TextBox
 // that edits text, answers line/offset questions from its text, scrolls, selects and raises mouse hover events.
-// Line transformers are kept but nothing is colorized: the text is shown unpainted.
+// Line transformers are asked for each line's text decorations, which are drawn over the text (e.g. error underlines).
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -32,9 +32,10 @@ namespace ICSharpCode.AvalonEdit
 
         public TextEditor()
         {
-            Content = textBox;
-            TextArea = new TextArea(new TextDocument(() => textBox.Text));
+            TextArea = new TextArea(new TextDocument(() => textBox.Text), textBox);
+            Content = new Grid { Children = { textBox, TextArea.TextView } };
             textBox.TextChanged += (s, e) => OnTextChanged(EventArgs.Empty);
+            textBox.AddHandler(ScrollViewer.ScrollChangedEvent, new ScrollChangedEventHandler((s, e) => TextArea.TextView.Redraw()));
             hoverTimer.Tick += (s, e) =>
             {
                 hoverTimer.Stop();
@@ -137,15 +138,18 @@ namespace ICSharpCode.AvalonEdit
 
 namespace ICSharpCode.AvalonEdit.Editing
 {
+    using System.Windows.Controls;
+
     public class TextArea
     {
-        internal TextArea(TextDocument document)
+        internal TextArea(TextDocument document, TextBox textBox)
         {
             Document = document;
+            TextView = new Rendering.TextView(document, textBox);
         }
 
         public TextDocument Document { get; }
-        public Rendering.TextView TextView { get; } = new Rendering.TextView();
+        public Rendering.TextView TextView { get; }
     }
 }
 
@@ -207,20 +211,63 @@ namespace ICSharpCode.AvalonEdit.Document
 
 namespace ICSharpCode.AvalonEdit.Rendering
 {
+    /// <summary>An overlay of the editor's text box that draws the decorations the line transformers set.</summary>
     public class TextView : FrameworkElement
     {
+        private readonly TextDocument document;
+        private readonly System.Windows.Controls.TextBox textBox;
+
+        internal TextView(TextDocument document, System.Windows.Controls.TextBox textBox)
+        {
+            this.document = document;
+            this.textBox = textBox;
+            IsHitTestVisible = false;
+        }
+
         public IList<DocumentColorizingTransformer> LineTransformers { get; } = new List<DocumentColorizingTransformer>();
 
         public void Redraw() => InvalidateVisual();
+
+        protected override void OnRender(System.Windows.Media.DrawingContext drawingContext)
+        {
+            for (int number = 1; number <= document.LineCount; number++)
+            {
+                foreach (var transformer in LineTransformers)
+                {
+                    transformer.Colorize(document.GetLineByNumber(number), (start, end, element) =>
+                    {
+                        if (element.TextRunProperties.TextDecorations == null || end <= start) return;
+                        Rect from = textBox.GetRectFromCharacterIndex(start), to = textBox.GetRectFromCharacterIndex(end);
+                        if (from.IsEmpty || to.IsEmpty) return;
+                        foreach (var decoration in element.TextRunProperties.TextDecorations)
+                        {
+                            drawingContext.DrawLine(decoration.Pen ?? new System.Windows.Media.Pen(System.Windows.Media.Brushes.Red, 1), from.BottomLeft, to.BottomLeft);
+                        }
+                    });
+                }
+            }
+        }
     }
 
-    /// <summary>Base of line colorizers; this stand-in never calls ColorizeLine, as it paints no text.</summary>
+    /// <summary>Base of line colorizers: ChangeLinePart hands the changed part to the view that draws it.</summary>
     public abstract class DocumentColorizingTransformer
     {
+        private Action<int, int, VisualLineElement> changed;
+
         protected abstract void ColorizeLine(DocumentLine line);
 
-        protected void ChangeLinePart(int startOffset, int endOffset, Action<VisualLineElement> action) =>
-            action(new VisualLineElement());
+        internal void Colorize(DocumentLine line, Action<int, int, VisualLineElement> onChange)
+        {
+            changed = onChange;
+            ColorizeLine(line);
+        }
+
+        protected void ChangeLinePart(int startOffset, int endOffset, Action<VisualLineElement> action)
+        {
+            var element = new VisualLineElement();
+            action(element);
+            changed?.Invoke(startOffset, endOffset, element);
+        }
     }
 
     public class VisualLineElement
