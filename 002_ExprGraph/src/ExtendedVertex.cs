@@ -1,5 +1,5 @@
 using GraphX;
-using QuickGraph;
+using QuikGraph;
 
 namespace FourqlModeler.Views.GraphExtensions
 {

@@ -4,15 +4,14 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using Xceed.Wpf.AvalonDock.Layout;
-using Xceed.Wpf.AvalonDock.Layout.Serialization;
 using FourqlModeler.Views;
+#if MODULE_GRAPH
 using FourqlModeler.Views.GraphExtensions.ModuleGraph;
+#endif
 using FourqlModeler.Communication;
 using FourqlModeler.ViewModels;
 using FourqlModeler.TabControl;
 using FourqlModeler.Utility;
-using FourqlModeler.Versioning;
-using FourqlModeler.Communication.Handlers;
 using FourqlParser.Parsers;
 using FourqlParser.Structures;
 using Parago.Windows;
@@ -318,6 +317,7 @@ namespace FourqlModeler.Views
                 tmp.Close();
             }
 
+#if MODULE_GRAPH // issue 5: ModuleGraphBuilder and ModuleView need the graph types
             var graph = new ModuleGraphBuilder().Build(reasoningOrder, showRelationDependency);
 
             LayoutDocument tab = TabController.createTab(identifier, new ModuleView(graph));
@@ -325,6 +325,7 @@ namespace FourqlModeler.Views
             tab.Title = identifier;
 
             TabController.selectTab(tab);
+#endif
         }
 
         #endregion

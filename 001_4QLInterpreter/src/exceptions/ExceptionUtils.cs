@@ -3,9 +3,9 @@ using System.Text;
 
 namespace FourQLInterpreter.Exceptions
 {
-    public class ExceptionUtils
+    public static class ExceptionUtils
     {
-        public static string GetMessagesWithInners(Exception exception)
+        public static string GetMessagesWithInners(this Exception exception)
         {
             var messages = new StringBuilder(exception.Message);
 

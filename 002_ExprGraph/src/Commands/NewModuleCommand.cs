@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Input;
 using FourqlModeler.Dialogs;
 using FourqlModeler.Utility;
+using FourQLInterpreter.Exceptions;
 using FourqlModeler.ViewModels;
 
 namespace FourqlModeler.Commands

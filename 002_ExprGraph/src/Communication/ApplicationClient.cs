@@ -10,6 +10,7 @@ using FourqlParser.Structures;
 using FourqlParser.Structures.Print;
 using FourQLInterpreter.Reasoning;
 using FourqlModeler.Utility;
+using FourQLInterpreter.Exceptions;
 
 namespace FourqlModeler.Communication
 {

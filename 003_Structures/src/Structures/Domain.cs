@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace FourqlParser.Structures {
-    public class DomainTypeUtils {
-        private DomainTypeUtils() {}
-
-        public static string getName(DomainType type) {
+    public static class DomainTypeUtils {
+        public static string getName(this DomainType type) {
             return type.ToString().ToLower();
         }
 

@@ -47,7 +47,7 @@ namespace FourqlModeler.ViewModels
                 select new FactEvent
                 {
                     Fact = fact == null ? null : fact.Item1,
-                    FactResult = fact == null ? FactResult.NO__CHANGE :  fact.Item2,
+                    FactResult = fact == null ? FactResult.NO_CHANGE :  fact.Item2,
                     Event = ev,
                     IterationNumber = it.Key,
                     PhaseName = ev.Type.ToString()
@@ -64,10 +64,10 @@ namespace FourqlModeler.ViewModels
             var sb = new StringBuilder();
             int factsInLine = 0;
             int factsPerLineLimit = 12 * 5 + 20; //12 is the width of each fact in chars, 5 is the limit of facts per line
-            EventType lastEvType = EventType.EVAL_POST_PROCESS;
+            EventType lastEvType = EventType.Retract;
             foreach(var factEv in col)
             {
-                if(lastEvType != factEv.Event.Type && factEv.Event.Type == EventType.EVAL_POST_PROCESS)
+                if(lastEvType != factEv.Event.Type && factEv.Event.Type == EventType.Retract)
                 {
                     sb.Clear();
                     factsInLine = 0;
@@ -86,12 +86,12 @@ namespace FourqlModeler.ViewModels
         private static void AddModelState(FactEvent factEv, StringBuilder sb)
         {
                 
-            if (factEv.Event.Type != EventType.EVAL_POST_PROCESS)
+            if (factEv.Event.Type != EventType.Retract)
             {
                 factEv.ModelState = sb.ToString();
             }
 
-            if(!factEv.FactResult.Equals(FactResult.NO__CHANGE) || factEv.Event.Type == EventType.EVAL_POST_PROCESS) //not show NO_CHANGE facts
+            if(!factEv.FactResult.Equals(FactResult.NO_CHANGE) || factEv.Event.Type == EventType.Retract) //not show NO_CHANGE facts
                 sb.Append(factEv.Fact + "  ");
             
 

@@ -13,7 +13,6 @@ using FourqlModeler.Communication;
 using FourqlParser.Structures.Print;
 using FourqlModeler.Utility;
 using FourqlParser.Structures;
-using FourqlModeler.Communication.Server;
 
 namespace FourqlModeler.Controls
 {

@@ -1,5 +1,4 @@
 using FourQLInterpreter.Reasoning.Explanation;
-using FourqlParser.DependencyAnalysis;
 using FourqlParser.Structures;
 using FourqlParser.Structures.Print;
 using FourqlModeler.ViewModels;

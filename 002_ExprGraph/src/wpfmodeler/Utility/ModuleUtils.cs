@@ -1,6 +1,6 @@
 using FourqlModeler.ViewModels;
 using FourqlParser.Parsers;
-using FourqlParser.Parsers.ModuleParser;
+using static FourqlParser.Parsers.ModuleParser;
 using FourqlParser.Structures;
 using FourqlParser.StaticAnalysis;
 using System;

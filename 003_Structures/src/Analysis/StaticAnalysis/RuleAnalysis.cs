@@ -49,6 +49,9 @@ namespace FourqlParser.StaticAnalysis {
 
                     ExpressionAnalysis analysis = new ExpressionAnalysis(this.StartingModule, this.Modules);
                     var exprVariables = analysis.run(rule.Body, errors);
+                    //a bad body (e.g. a missing module) leaves no variables to check
+                    if (errors != null && errors.Count != errorsSize)
+                        return;
 
                     //check bound variable names with variables from head
                     var boundVariables = ExprVariableGatherer.findBoundVariables(StartingModule, Rule.Body, Modules);

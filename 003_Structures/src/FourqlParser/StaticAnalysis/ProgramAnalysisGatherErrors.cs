@@ -16,7 +16,7 @@ namespace FourqlParser.StaticAnalysis
             checkForInvalidFacts(module);
         }
 
-        public void checkDomainImports(Module module, Dictionary<string, Module> moduleMap)
+        public void checkDomainImports(Module module, IDictionary<string, Module> moduleMap)
         {
             foreach (Domain domain in module.Domains)
             {

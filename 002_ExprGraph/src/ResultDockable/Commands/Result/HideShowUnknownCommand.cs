@@ -45,7 +45,7 @@ namespace FourqlModeler.Commands.Result
             var row = args.Item as Row;
             if (row != null)
             {
-                args.Accepted = !(row.Value == LogicValue.Unknown);
+                args.Accepted = !(row.Value == LogicValue.UNKNOWN);
             };
         }
 

@@ -83,7 +83,7 @@ namespace FourqlParser.Parsers
         /// <param name="errors">list of errors that occurred, may be null should you not want them</param>
         /// <param name="hiddenDataCollection">collection of comments to be included in the program, can be null</param>
         /// <returns>a new program, or <c>null</c></returns>
-        public static ModuleParser.ProgramRuleContext parseProgram(string toParse, Errors errors, ICollection<HiddenData> hiddenDataCollection)
+        public static ModuleParser.ProgramRuleContext parseProgram(string toParse, Errors errors, ICollection<HiddenData> hiddenDataCollection = null)
         {
             ICharStream input = new AntlrInputStream(toParse);
             FourqlLexer lexer = new FourqlLexer(input);

@@ -5,8 +5,7 @@ using System.Text;
 using FourqlModeler.ViewModels;
 using FourqlModeler.Utility;
 using FourqlParser.Structures;
-using FourqlParser.Structures.SyE;
-using FourqlParser.Structures.SyE.Expressions;
+using FourQLInterpreter.Exceptions;
 using FourqlParser.Parsers;
 using FourqlParser.Structures.Print;
 

@@ -160,13 +160,13 @@ namespace FourqlModeler.Views.GraphExtensions.WSMGraph
                             {
                                 Fact = fact,
                                 Pattern = $"{module.Name}.{new ExprPrinter("", false).visitLiteral(fact).ToString()}",
-                                Value = fact.IsNegative ? LogicValue.False : LogicValue.True
+                                Value = fact.IsNegative ? LogicValue.FALSE : LogicValue.TRUE
                             };
                             g.AddVertex(factVertex);
                             g.AddEdge(new ExtendedEdge(literalVertex, factVertex));
 
                             littLogicValue = littLogicValue == null ? fact.Value :
-                                littLogicValue.Value == fact.Value ? littLogicValue.Value : LogicValue.Inconsistent;
+                                littLogicValue.Value == fact.Value ? littLogicValue.Value : LogicValue.INCONSISTENT;
                         }
 
                         // For each rule-fact, create a vertex and hang it onto the literal and 
@@ -212,7 +212,7 @@ namespace FourqlModeler.Views.GraphExtensions.WSMGraph
                             }
 
                             littLogicValue = littLogicValue == null ? fact.Value :
-                                littLogicValue.Value == fact.Value ? littLogicValue.Value : LogicValue.Inconsistent;
+                                littLogicValue.Value == fact.Value ? littLogicValue.Value : LogicValue.INCONSISTENT;
                         }
 
                         // Update the logic value of the literal

@@ -28,12 +28,12 @@ namespace FourqlModeler.Views.GraphExtensions.WSMGraph
         {
             foreach (DomainType enumType in Enum.GetValues(typeof(DomainType)))
             {
-                if (enumType.Equals(DomainType.CUSTOM))
+                if (enumType.Equals(DomainType.VARIABLE))
                     continue;
 
                 var values = new HashSet<object>();
 
-                String query = $"{module.Name}.{ModuleCalcDataUtils.ExprToString(new Literal() { RelationName = enumType.ToString().ToLower(), Values = { new ValueHolder("X", DomainType.CUSTOM) } })}";
+                String query = $"{module.Name}.{ModuleCalcDataUtils.ExprToString(new Literal() { RelationName = enumType.ToString().ToLower(), Values = { new ValueHolder("X", DomainType.VARIABLE) } })}";
                 Result queryRes = ApplicationClient.Instance.Query(query, false);
                 foreach (var row in queryRes.Rows)
                 {
@@ -54,7 +54,7 @@ namespace FourqlModeler.Views.GraphExtensions.WSMGraph
                 wsmData.DefinedDomainTypes.Add(domain, domain.Type);
                 wsmData.DefinedDomainValues.Add(domain, values);
 
-                String query = $"{module.Name}.{ModuleCalcDataUtils.ExprToString(new Literal() { RelationName = domain.Name, Values = { new ValueHolder("X", DomainType.CUSTOM) } })}";
+                String query = $"{module.Name}.{ModuleCalcDataUtils.ExprToString(new Literal() { RelationName = domain.Name, Values = { new ValueHolder("X", DomainType.VARIABLE) } })}";
                 Result queryRes = ApplicationClient.Instance.Query(query, true);
                 foreach (var row in queryRes.Rows)
                 {
@@ -170,7 +170,7 @@ namespace FourqlModeler.Views.GraphExtensions.WSMGraph
             var list = new List<ValueHolder>();
             for (int i = 0; i < relation.paramCount(); ++i)
             {
-                list.Add(new ValueHolder("X" + i, DomainType.CUSTOM));
+                list.Add(new ValueHolder("X" + i, DomainType.VARIABLE));
             }
 
             return new Literal()

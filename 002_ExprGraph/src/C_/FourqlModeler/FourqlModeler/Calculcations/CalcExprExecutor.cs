@@ -5,6 +5,7 @@ using System.Linq;
 using FourqlModeler.Communication;
 using FourqlModeler.Utility;
 using FourqlModeler.ViewModels;
+using FourQLInterpreter.Exceptions;
 using FourqlParser.Parsers;
 using FourqlParser.Structures;
 using FourqlParser.Structures.Print;

@@ -26,10 +26,10 @@ namespace FourqlModeler.Calculcations
         {
             switch (value)
             {
-                case LogicValue.True:
-                    return LogicValue.False;
-                case LogicValue.False:
-                    return LogicValue.True;
+                case LogicValue.TRUE:
+                    return LogicValue.FALSE;
+                case LogicValue.FALSE:
+                    return LogicValue.TRUE;
                 default:
                     return value;
             }

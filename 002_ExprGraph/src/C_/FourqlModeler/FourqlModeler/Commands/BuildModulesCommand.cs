@@ -57,7 +57,7 @@ namespace FourqlModeler.Commands
                                                           , changedModules.Count
                                                           , moduleViewModel.FileName
                                                           , moduleViewModel.FileDir);
-                            Application.Current.Dispatcher.Invoke(() => moduleViewModel.updateWithParsedContent());
+                            Application.Current.Dispatcher.Invoke(() => ModuleUtils.updateWithParsedContent(moduleViewModel));
                         }
 
                         //collect errors

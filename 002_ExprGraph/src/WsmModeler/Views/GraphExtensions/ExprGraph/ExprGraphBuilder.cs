@@ -1,7 +1,7 @@
 using FourQLInterpreter.Reasoning.Explanation;
 using FourqlParser.Structures;
 using GraphX.Controls.Models;
-using QuickGraph;
+using QuikGraph;
 
 namespace FourqlModeler.Views.GraphExtensions.ExprGraph
 {

@@ -38,7 +38,7 @@ namespace FourqlModeler.Calculcations
             Row row = new Row
             {
                 IsDummyRow = true,
-                Value = LogicValue.Unknown
+                Value = LogicValue.UNKNOWN
             };
             foreach (Field field in Fields)
             {
