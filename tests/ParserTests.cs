@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using FourqlParser.Parsers;
 using FourqlParser.Structures;
@@ -31,7 +32,17 @@ module main {
         public void EveryValueFormPrintsAndParsesAgain()
         {
             var hidden = new List<HiddenData>();
-            var printed = new ProgramPrinter(true).append(Parse(Values, hidden).Modules.Single(), "").Done();
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("pl-PL"); // a comma decimal separator
+            string printed;
+            try
+            {
+                printed = new ProgramPrinter(true).append(Parse(Values, hidden).Modules.Single(), "").Done();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             Assert.Contains("vals(true, \"a b\", -1, -1.0, 01-09-1939, 01-09-1939 01:01, _abc);", printed);
             Assert.Contains("NOT vals(inconsistent, \"s\", 7, 1.5, 31-12-1999, 31-12-1999 23:59, a1);", printed);
             Assert.Equal(printed, new ProgramPrinter(true).append(Parse(printed).Modules.Single(), "").Done());

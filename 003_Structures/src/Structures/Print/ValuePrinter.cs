@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 
 namespace FourqlParser.Structures.Print
@@ -19,13 +20,13 @@ namespace FourqlParser.Structures.Print
                 case DomainType.LOGIC:
                     return value.ToString().ToLower();
                 case DomainType.REAL:
-                    var numString = value.ToString();
+                    var numString = Convert.ToString(value, CultureInfo.InvariantCulture);
                     return numString.Contains('.') ? numString : numString + ".0";
                 case DomainType.DATE:
                     DateTime dateTimeDate = (DateTime)value;
                     return dateTimeDate.ToString("dd-MM-yyyy");
                 case DomainType.DATE_TIME:
-                    return ((DateTime)value).ToString("dd-MM-yyyy HH:mm");
+                    return ((DateTime)value).ToString("dd-MM-yyyy HH:mm", CultureInfo.InvariantCulture);
                 default:
                     return value.ToString();
             }
