@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using FourqlParser.Parsers;
+using FourqlParser.StaticAnalysis;
 using FourqlParser.Structures;
 using FourqlParser.Structures.Print;
 using Xunit;
@@ -47,6 +48,20 @@ module main {
             Assert.Contains("NOT vals(inconsistent, \"s\", 7, 1.5, 31-12-1999, 31-12-1999 23:59, a1);", printed);
             Assert.Equal(printed, new ProgramPrinter(true).append(Parse(printed).Modules.Single(), "").Done());
             Assert.Equal(2, hidden.Count(h => h.IsComment));
+        }
+
+        [Fact]
+        public void GatheredErrorsAreKeptPerRule()
+        {
+            var errors = new ParserDispatcher.Errors();
+            var program = ParserDispatcher.toProgram(ParserDispatcher.parseProgram(
+                "module m { relations { p(literal); q(literal); } rules { p(X) when missing.s(X); q(Y) when p(X); p(X) when q(X); } facts { } }", errors));
+            var module = program.Modules.Single();
+            new ProgramAnalysisGatherErrors().checkExpressions(new Dictionary<string, Module> { ["m"] = module }, new List<string>());
+            var invalid = module.InvalidDefinitions.InvalidRules;
+            Assert.Equal(2, invalid.Count);
+            Assert.Contains(invalid[module.Rules.First()], e => e.Message.Contains("missing"));
+            Assert.Contains(invalid[module.Rules.ElementAt(1)], e => e.Message.Contains("There is no variable 'Y'"));
         }
 
         [Theory]

@@ -5,9 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Xceed.Wpf.AvalonDock.Layout;
 using FourqlModeler.Views;
-#if MODULE_GRAPH
 using FourqlModeler.Views.GraphExtensions.ModuleGraph;
-#endif
 using FourqlModeler.Communication;
 using FourqlModeler.ViewModels;
 using FourqlModeler.TabControl;
@@ -317,7 +315,6 @@ namespace FourqlModeler.Views
                 tmp.Close();
             }
 
-#if MODULE_GRAPH // issue 5: ModuleGraphBuilder and ModuleView need the graph types
             var graph = new ModuleGraphBuilder().Build(reasoningOrder, showRelationDependency);
 
             LayoutDocument tab = TabController.createTab(identifier, new ModuleView(graph));
@@ -325,7 +322,6 @@ namespace FourqlModeler.Views
             tab.Title = identifier;
 
             TabController.selectTab(tab);
-#endif
         }
 
         #endregion

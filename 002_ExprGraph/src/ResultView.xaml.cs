@@ -4,6 +4,7 @@ using FourqlModeler.Calculcations;
 using FourqlModeler.Calculcations.Communication;
 using FourqlModeler.Commands.Result;
 using FourqlModeler.ViewModels;
+using FourqlModeler.Views.GraphExtensions.ExprGraph;
 using FourqlParser.Structures;
 
 namespace FourqlModeler.Views
@@ -13,7 +14,7 @@ namespace FourqlModeler.Views
     /// </summary>
     public partial class ResultView : UserControl
     {
-        // The query and the module it ran in (null: none), for the explanation graph of issue 5
+        // The query and the module it ran in (null: none), for the explanation graph of the selected row
         public Expression Expression { get; private set; }
         public string ExecModule { get; private set; }
 
@@ -34,6 +35,19 @@ namespace FourqlModeler.Views
             rowsSource.Source = result.Rows;
             ResultGrid.ItemsSource = rowsSource.View;
             HideShowUnknownButton.Command = new HideShowUnknownCommand();
+        }
+
+        private void ResultGrid_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var row = ResultGrid.SelectedItem as Row;
+            if (row == null || row.Explanation == null)
+            {
+                ExplanationArea.Content = null;
+                return;
+            }
+            var graphView = new ExtendedGraphView { BaseGraph = ExprGraphBuilder.Build(Expression, ExecModule, row.Explanation) };
+            graphView.RebuildGraph();
+            ExplanationArea.Content = graphView;
         }
     }
 }

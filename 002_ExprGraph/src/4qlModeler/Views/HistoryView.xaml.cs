@@ -1,4 +1,5 @@
 using FourqlModeler.ViewModels;
+using FourQLInterpreter.Reasoning;
 using FourQLInterpreter.WSM;
 using System;
 using System.Windows;
@@ -40,6 +41,7 @@ namespace FourqlModeler.Views
             {
                 hide_btn.Content = "Hide 'NO__CHANGE'";
             }
+            ResultGrid.Items.Filter = _noChangeHidden ? (Predicate<object>)(item => ((FactEvent)item).FactResult != FactResult.NO_CHANGE) : null;
         }
     }
 }

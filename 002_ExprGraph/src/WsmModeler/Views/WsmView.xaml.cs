@@ -1,6 +1,10 @@
 using FourQLInterpreter.Reasoning.Explanation;
 using FourqlParser.Structures;
 using FourqlParser.Structures.Print;
+using FourqlModeler.Calculcations;
+using FourqlModeler.Calculcations.Communication;
+using FourqlModeler.Communication;
+using FourqlModeler.Communication.Import;
 using FourqlModeler.ViewModels;
 using FourqlModeler.Views.GraphExtensions;
 using GraphX;
@@ -52,6 +56,59 @@ namespace FourqlModeler.Views
             }
 
             vertexControl.ContextMenu.Items.Insert(0, menuItem);
+        }
+
+        // The fact's value and, under it, each rule that derives it with the explanation of its body
+        private void ExplainLiteral(object sender, RoutedEventArgs e)
+        {
+            var literalVertex = (LiteralVertex)((VertexControl)((MenuItem)sender).DataContext).Vertex;
+            var literal = literalVertex.Literal;
+            ExtendedGraph graph = null;
+            var dialogResult = ProgressDialog.Execute(Application.Current.MainWindow, "Explaining the fact...", () =>
+            {
+                var module = ModuleRepository.Instance.Modules[literalVertex.ModuleName];
+                var literalRow = ApplicationClient.Instance.Query($"{module.Name}.{ModuleCalcDataUtils.ExprToString(literal)}", true).Rows.First();
+                graph = ExprGraphBuilder.Build(literal, module.Name, literalRow.Explanation);
+                var literalRoot = graph.Vertices.First();
+
+                var literalFacts = this.WsmData.RelationFacts.Values.SelectMany(facts => facts.Values).First(facts => facts.Literal == literal);
+                foreach (var rule in literalFacts.RuleFacts.Keys)
+                {
+                    var ruleResult = new CalcExprExecutor().Execute(rule, module, ModuleRepository.Instance.Modules);
+                    var row = ruleResult.Rows
+                        .Where(r => RowValues(ruleResult, r).SetInFact(rule.Head).CreateLiteralOfFact().Equals(literal))
+                        .OrderByDescending(r => r.Value).First();
+                    var bodyGraph = ExprGraphBuilder.Build(rule.Body.Accept(RowValues(ruleResult, row)), module.Name, row.Explanation);
+
+                    var ruleVertex = new RuleAlternativeVertex
+                    {
+                        Pattern = new ProgramPrinter(false).append(rule, "", false, true).Done(),
+                        LogicValue = row.Value
+                    };
+                    graph.AddVertex(ruleVertex);
+                    graph.AddEdge(new ExtendedEdge(literalRoot, ruleVertex));
+                    graph.AddVertexRange(bodyGraph.Vertices);
+                    graph.AddEdgeRange(bodyGraph.Edges);
+                    graph.AddEdge(new ExtendedEdge(ruleVertex, bodyGraph.Vertices.First(v => bodyGraph.IsInEdgesEmpty(v))));
+                }
+            });
+
+            if (dialogResult.OperationFailed)
+            {
+                MessageBox.Show("Failed to explain the fact: " + dialogResult.Error.Message, "Explanation failed", MessageBoxButton.OK, MessageBoxImage.Error);
+                return;
+            }
+
+            var graphView = new ExtendedGraphView { BaseGraph = graph };
+            graphView.RebuildGraph();
+            var tabController = MainWindowViewModel.Instance.MainWindowView.TabController;
+            tabController.selectTab(tabController.createTab(literalVertex.Pattern + "#explanation#" + DateTime.Now.ToLongTimeString(), graphView));
+        }
+
+        private static ExprValueSetter RowValues(Calculcations.Result result, Row row)
+        {
+            return new ExprValueSetter(result.Fields.Zip(row.Values, (field, value) => new { field, value })
+                .ToDictionary(x => x.field.Name, x => new ValueHolder(x.value, x.field.Type)));
         }
 
         private void WsmView_Loaded(object sender, RoutedEventArgs e)
@@ -123,7 +180,7 @@ namespace FourqlModeler.Views
                                 new XElement("Relation",
                                     new XAttribute("name", rel.Name),
                                     new XElement("Params", 
-                                        Enumerable.Range(0, rel.paramCount() - 1).Select(i => 
+                                        Enumerable.Range(0, rel.paramCount()).Select(i => 
                                             new XElement("Param", 
                                                  new XAttribute("domain", rel.PrimitiveDomains.ContainsKey(i) ? rel.PrimitiveDomains[i].getName() : rel.DefinedDomains[i])
                                             )

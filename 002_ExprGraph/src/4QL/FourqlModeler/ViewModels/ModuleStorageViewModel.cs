@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using FourqlModeler.Commands;
+using FourqlModeler.Commands.Tools;
 
 namespace FourqlModeler.ViewModels
 {
@@ -28,6 +29,7 @@ namespace FourqlModeler.ViewModels
             UnloadFolderModulesCommand = new UnloadFolderModulesCommand(this);
             UnloadAllModulesCommand = new UnloadAllModulesCommand(this);
             ShowErrorSpotCommand = new ShowErrorSpotCommand(this);
+            ShowModuleGraphCommand = new ShowModuleGraphCommand(this);
         }
 
         public ObservableCollection<ModuleViewModel> Modules { get; private set; }
@@ -58,5 +60,6 @@ namespace FourqlModeler.ViewModels
         public ICommand UnloadFolderModulesCommand { get; private set; }
         public ICommand UnloadAllModulesCommand { get; private set; }
         public ICommand ShowErrorSpotCommand { get; private set; }
+        public ICommand ShowModuleGraphCommand { get; private set; }
     }
 }

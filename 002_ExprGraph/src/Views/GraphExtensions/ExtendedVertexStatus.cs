@@ -1,0 +1,8 @@
+namespace FourqlModeler.Views.GraphExtensions
+{
+    public enum ExtendedVertexStatus
+    {
+        None,
+        VariableSelection
+    }
+}
