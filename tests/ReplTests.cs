@@ -80,6 +80,7 @@ module town {
         [InlineData("module a { relations { p(literal); } rules { p(X) when b.q(X); } facts { } }\nmodule b { relations { q(literal); } rules { q(X) when a.p(X); } facts { } }", "Found cycles")]
         [InlineData("module a { relations { p(literal); } facts { p(1); } }", "is of type 'literal' while in the literal it is 'integer'")]
         [InlineData("module a { relations { p(literal); q(literal); } rules { p(Y) when q(X); } facts { } }", "There is no variable 'Y' in the body")]
+        [InlineData("module a { relations { p(integer); s(integer); } rules { s(X) when p(X) and math.sum(X, 1, M) and math.lt(M, 5); } facts { p(1); } }", "refers to internal/external modules only")]
         public void BadFilesAreRefusedWithAMessage(string program, string message)
         {
             var app = new App();

@@ -36,9 +36,10 @@ namespace FourqlModeler.Views
         public void LimitConsoleToLines(int lines)
         {
             var allLines = ConsoleViewModel.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-            if (allLines.Length > lines)
+            var lineCount = allLines.Length - 1; // the text ends with a new line
+            if (lineCount > lines)
             {
-                ConsoleViewModel.Text = string.Join(Environment.NewLine, allLines.Skip(allLines.Length - lines));
+                ConsoleViewModel.Text = string.Join(Environment.NewLine, allLines.Skip(lineCount - lines));
             }
         }
 

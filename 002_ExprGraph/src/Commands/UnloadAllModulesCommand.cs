@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
 using FourqlModeler.ViewModels;
@@ -36,6 +37,7 @@ namespace FourqlModeler.Commands
             }
             ModuleStorageViewModel.AllErrors.Clear();
             ModuleStorageViewModel.SelectedError = null;
+            ModuleStorageViewModel.BuildModulesCommand.Execute(new List<ModuleViewModel>());
         }
     }
 }

@@ -29,6 +29,8 @@ namespace FourqlModeler.Views
         private void CreateModuleContextMenu(VertexControl vertexControl)
         {
             if (vertexControl.Vertex.GetType() != typeof(ModuleEntryVertex)) return;
+            Module module;
+            if (ModuleRepository.Instance.Modules.TryGetValue(((ModuleEntryVertex)vertexControl.Vertex).Name, out module) && module.IsInternalExternal) return;
 
             var wsmItem = new MenuItem { Header = "Open WSM graph...", DataContext = vertexControl };
             wsmItem.Click += OpenWsmMeldRuleVertices;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using FourqlParser.Structures;
 
 namespace FourqlModeler.Communication.Import
@@ -13,7 +14,8 @@ namespace FourqlModeler.Communication.Import
             //reads file and adds them to the modules
             var moduleReader = new ModuleReader();
             moduleReader.parseAndPush(fileName, modules);
-            moduleReader.createCombinedModuleFile(TempFileName, modules);
+            moduleReader.createCombinedModuleFile(TempFileName, modules.Where(entry => !entry.Value.IsInternalExternal)
+                                                                       .ToDictionary(entry => entry.Key, entry => entry.Value));
             ApplicationClient.Instance.ClearModules();
             ApplicationClient.Instance.LoadModules(Path.GetFullPath(TempFileName));
 

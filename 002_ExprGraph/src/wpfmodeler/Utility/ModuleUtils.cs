@@ -20,6 +20,9 @@ namespace FourqlModeler.Utility
 
             ParserDispatcher.Errors errors;
             moduleViewModel.CurrentProgram = readAndParseProgram(moduleViewModel.Content, out errors);
+            if (moduleViewModel.IsInternalExternal && moduleViewModel.CurrentProgram != null)
+                foreach (var module in moduleViewModel.CurrentProgram.Modules)
+                    module.IsInternalExternal = true;
 
             if (errors.ErrorCount > 0)
             {
