@@ -76,6 +76,16 @@ module main {
         }
 
         [Theory]
+        [InlineData("b.q(X) and EXISTS Y : b.d b.q(Y)")]
+        [InlineData("b.q(X) and ALL Y : b.d b.q(Y)")]
+        public void QuantifierDomainsCountAmongTheModuleReferences(string body)
+        {
+            var errors = new ParserDispatcher.Errors();
+            var references = new ModuleReferenceFinder().GetReferences("a", ParserDispatcher.toExpr(ParserDispatcher.parseExpr(body, errors)));
+            Assert.Equal(new[] { "d", "q" }, references["b"].OrderBy(r => r));
+        }
+
+        [Theory]
         [InlineData("m.p(X) and")]
         [InlineData("EXISTS X m.p(X)")]
         [InlineData("m.p(X) in { maybe }")]

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -72,6 +73,22 @@ module town {
             var output = Repl(app, "load " + WriteFile(Family), "clear", "modules");
             Assert.DoesNotContain("people", output.Substring(output.LastIndexOf("Program loaded!") + 15));
             Assert.Equal(new[] { "_queryEntryPoint", "math" }, app.InterpreterInstance.Modules.Keys.OrderBy(k => k));
+        }
+
+        [Fact]
+        public void EndOfInputEndsTheInterpreter()
+        {
+            var start = new ProcessStartInfo("dotnet", "\"" + typeof(App).Assembly.Location + "\"") { RedirectStandardInput = true, RedirectStandardOutput = true };
+            using (var process = Process.Start(start))
+            {
+                var output = process.StandardOutput.ReadToEndAsync();
+                process.StandardInput.WriteLine("modules");
+                process.StandardInput.Close();
+                var ended = process.WaitForExit(30000);
+                if (!ended) process.Kill(true);
+                Assert.True(ended);
+                Assert.Contains(" math *", output.Result);
+            }
         }
 
         [Theory]

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using FourqlParser.Structures;
 using Xunit;
 using static FourqlTests.TestUtils;
@@ -29,6 +30,20 @@ namespace FourqlTests
             Assert.Equal(new Dictionary<string, LogicValue> { ["x"] = LogicValue.INCONSISTENT, ["y"] = LogicValue.TRUE, ["z"] = LogicValue.UNKNOWN }, Query(m, "m.b(X)"));
             Assert.Equal(new Dictionary<string, LogicValue> { ["x"] = LogicValue.FALSE, ["y"] = LogicValue.FALSE, ["z"] = LogicValue.UNKNOWN }, Query(m, "m.c(X)"));
             Assert.Equal(new Dictionary<string, LogicValue> { ["x"] = LogicValue.INCONSISTENT, ["y"] = LogicValue.UNKNOWN, ["z"] = LogicValue.TRUE }, Query(m, "m.d(X)"));
+        }
+
+        [Fact]
+        public void ExplanationOfARowDescribesItsChosenFreeVariableValues()
+        {
+            var m = Load(@"module m {
+              relations { v(literal); }
+              facts { v(t); NOT v(f); NOT v(g); }
+            }");
+            m.ExpressionEvaluator.Explain = true;
+            var row = m.Query("m.v(Y)", new List<string>()).Rows.Single();
+            Assert.Equal(LogicValue.TRUE, row.Value);
+            Assert.Equal("t", row.Values.Single().Value);
+            Assert.Equal(new LogicValue?[] { LogicValue.TRUE }, row.RowExplanation.LiteralValues);
         }
 
         [Fact]

@@ -146,6 +146,7 @@ namespace FourqlModeler.Views
                     if (errorMessage != null)
                     {
                         MessageBox.Show("Failed to save the 4QL files: " + errorMessage, "Save failed");                        
+                        e.Cancel = true;
                     }
                 }
             }
@@ -243,6 +244,10 @@ namespace FourqlModeler.Views
                     if (result.Cancelled)
                     {
                         failReason = "was cancelled by the used";
+                    }
+                    else if (result.OperationFailed)
+                    {
+                        failReason = result.Error.Message;
                     }
                 }
 

@@ -22,6 +22,7 @@ namespace FourQLInterpreter.Application {
                 try
                 {
                     var input = Console.ReadLine();
+                    if (input == null) break;
                     app.ParseInput(input);
                 }
                 catch (Exception e)

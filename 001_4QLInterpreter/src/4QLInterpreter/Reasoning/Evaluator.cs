@@ -100,7 +100,7 @@ namespace FourQLInterpreter.Reasoning
             var m = LogicPrim.Min();
             var me = freeVariableTable.FirstOrDefault() ?? new List<ValueHolder>();
             var variableNames = targetVariableNames.Concat(freeVariableNames);
-            Explanation.Explanation me2 = null;
+            Explanation.Explanation me2 = null, explanation = null;
             foreach (var freeVariableRow in freeVariableTable) //freeVariableRow = [Value1, Value2, ...]
             {
                 var res = LogicPrim.Min();
@@ -109,18 +109,19 @@ namespace FourQLInterpreter.Reasoning
                     var pair =EvaluateExpressionWithExplanation(expression, variableNames, 
                         targetVariableValues.Concat(freeVariableRow), minValue);
                     res = pair.Item1;
-                    me2 = pair.Item2;
+                    explanation = pair.Item2;
                 }
                 else
                 {
                     res = EvaluateExpression(expression, variableNames, 
                         targetVariableValues.Concat(freeVariableRow), minValue);
-                    me2 = null;
+                    explanation = null;
                 }
                 if (LogicPrim.OrPrim(m, res).Equals(res))
                 {
                     me = freeVariableRow;
                     m = res;
+                    me2 = explanation;
                 }
                 if (m.Equals(LogicPrim.Max())) break;
             }

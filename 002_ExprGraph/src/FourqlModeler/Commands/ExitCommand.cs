@@ -19,7 +19,7 @@ namespace FourqlModeler.Commands
 
         public void Execute(object parameter)
         {
-            Application.Current.Shutdown(0);
+            Application.Current.MainWindow.Close();
         }
     }
 }

@@ -82,9 +82,13 @@ namespace FourqlParser.StaticAnalysis
 
         public IDictionary<string, ICollection<string>> visitExists(ExistsExpression exExpr)
         {
-            if (exExpr.DomainModule != null && !exExpr.DomainModule.Equals(CurrentModule) && !ModuleReferences.ContainsKey(exExpr.DomainModule))
+            if (exExpr.DomainModule != null && !exExpr.DomainModule.Equals(CurrentModule))
             {
-                ModuleReferences.Add(exExpr.DomainModule, new HashSet<string>() { exExpr.VariableDomain });
+                if (!ModuleReferences.ContainsKey(exExpr.DomainModule))
+                {
+                    ModuleReferences.Add(exExpr.DomainModule, new HashSet<string>());
+                }
+                ModuleReferences[exExpr.DomainModule].Add(exExpr.VariableDomain);
             }
 
             return exExpr.Next.Accept(this);
@@ -92,9 +96,13 @@ namespace FourqlParser.StaticAnalysis
 
         public IDictionary<string, ICollection<string>> visitAll(AllExpression allExpr)
         {
-            if (allExpr.DomainModule != null && !allExpr.DomainModule.Equals(CurrentModule) && !ModuleReferences.ContainsKey(allExpr.DomainModule))
+            if (allExpr.DomainModule != null && !allExpr.DomainModule.Equals(CurrentModule))
             {
-                ModuleReferences.Add(allExpr.DomainModule, new HashSet<string>() { allExpr.VariableDomain });
+                if (!ModuleReferences.ContainsKey(allExpr.DomainModule))
+                {
+                    ModuleReferences.Add(allExpr.DomainModule, new HashSet<string>());
+                }
+                ModuleReferences[allExpr.DomainModule].Add(allExpr.VariableDomain);
             }
 
             return allExpr.Next.Accept(this);
