@@ -2,7 +2,7 @@
  * Lexer of the 4QL rule language.
  *
  * The token types (their order below) must equal the constants of ModuleParser
- * (src/FourqlParser/Parsers/ModuleParser.cs): COMMENT=1, MODULE=2, ... NEG_SIGN=43,
+ * (src/Parsers/ModuleParser.cs): COMMENT=1, MODULE=2, ... NEG_SIGN=43,
  * WHITE_SIGN=44. Do not reorder, insert or remove token rules; fragment rules
  * (at the end) do not take a token type.
  *
