@@ -28,9 +28,8 @@ namespace FourqlParser.Parsers
             ModuleParser parser = new ModuleParser(tokens);
             parser.AddErrorListener(new ErrorListener(errors));
             ModuleParser.QueryRuleContext queryContext = parser.queryRule();
-            ModuleParser.ExpressionRuleContext expression = queryContext.Query;
 
-            return expression;
+            return queryContext.Query;
         }
 
         /// <summary>
@@ -52,9 +51,9 @@ namespace FourqlParser.Parsers
         public static void checkExpr(Expression expression, ICollection<Module> modules, Module currentModule)
         {
             IDictionary<string, Module> modulesMap = new Dictionary<string, Module>();
-            foreach (Module i in modules)
+            foreach (Module module in modules)
             {
-                modulesMap.Add(i.Name, i);
+                modulesMap.Add(module.Name, module);
             }
             new ExpressionAnalysis(currentModule, modulesMap).run(expression, null, true);
         }
@@ -68,9 +67,9 @@ namespace FourqlParser.Parsers
         public static void checkRule(Rule rule, ICollection<Module> modules, Module currentModule)
         {
             IDictionary<string, Module> modulesMap = new Dictionary<string, Module>();
-            foreach (Module i in modules)
+            foreach (Module module in modules)
             {
-                modulesMap.Add(i.Name, i);
+                modulesMap.Add(module.Name, module);
             }
             new RuleAnalysis(currentModule, modulesMap).run(rule, null);
         }
@@ -96,8 +95,7 @@ namespace FourqlParser.Parsers
             {
                 writeComments(toParse, hiddenDataCollection);
             }
-            ModuleParser.ProgramRuleContext programContext = parser.programRule();
-            return programContext;
+            return parser.programRule();
         }
 
         /// <summary>
@@ -119,7 +117,7 @@ namespace FourqlParser.Parsers
             {
                 if (Lexer.Hidden == token.Channel)
                 {
-                    hiddenDataCollection.Add(new HiddenData(token, 1 == token.Type));
+                    hiddenDataCollection.Add(new HiddenData(token, FourqlLexer.COMMENT == token.Type));
                 }
             }
         }
@@ -194,15 +192,15 @@ namespace FourqlParser.Parsers
                 StringBuilder result = new StringBuilder("Expression parser errors: ");
                 int counter = 0;
                 result.Append(ErrorCount);
-                foreach (Error<int> i in LexerErrors)
+                foreach (Error<int> error in LexerErrors)
                 {
                     result.Append(string.Format("\n{0}. Lexer", counter++));
-                    result.Append(i);
+                    result.Append(error);
                 }
-                foreach (Error<IToken> i in ParserErrors)
+                foreach (Error<IToken> error in ParserErrors)
                 {
                     result.Append(string.Format("\n{0}. Parser", counter++));
-                    result.Append(i);
+                    result.Append(error);
                 }
                 return result.ToString();
             }
