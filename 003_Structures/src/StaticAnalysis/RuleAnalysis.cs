@@ -79,12 +79,12 @@ namespace FourqlParser.StaticAnalysis {
                 //if so then an error is thrown
                 if (headVariables.ContainsKey(currBoundVariable.VariableName)) {
                     AnalysisUtils.pushError(Rule.Body, String.Format("Bound variable '{0}' from rule '{1}' cannot appear in the head of the rule! ",
-                        currBoundVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, endWithNewLine: true).Done()), errors);
+                        currBoundVariable.VariableName, new ProgramPrinter(true) { CurrentModule = StartingModule }.append(Rule, endWithNewLine: true).Done()), errors);
                 }
                 //if it is the case when a module of a domain is empty - do not check variables
                 if (currBoundVariable.Module == null) {
                     AnalysisUtils.pushError(Rule.Body, String.Format("Domain of bound variable '{0}' from rule '{1}' comes from a non-existant module! ",
-                        currBoundVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, endWithNewLine: true).Done()), errors);
+                        currBoundVariable.VariableName, new ProgramPrinter(true) { CurrentModule = StartingModule }.append(Rule, endWithNewLine: true).Done()), errors);
                 }
             }
         }
@@ -103,7 +103,7 @@ namespace FourqlParser.StaticAnalysis {
                 if (!exprVariables.ContainsKey(currVariable.VariableName)) {
                     //variable is always defined by some domain
                     AnalysisUtils.pushError(Rule.Body, String.Format("There is no variable '{0}' in the body of the rule: {1}",
-                        currVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, endWithNewLine: true).Done()), errors);
+                        currVariable.VariableName, new ProgramPrinter(true) { CurrentModule = StartingModule }.append(Rule, endWithNewLine: true).Done()), errors);
                 } else {
                     try {
                         checkVariable(currVariable, exprVariables[currVariable.VariableName].ElementAt(0));
@@ -111,10 +111,10 @@ namespace FourqlParser.StaticAnalysis {
                     catch (Exception e) {
                         if (errors == null)
                             throw new Exception(String.Format("Definitions of variable '{0}' in the head and body of the rule: {1} differ",
-                                currVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, endWithNewLine: true).Done()), e);
+                                currVariable.VariableName, new ProgramPrinter(true) { CurrentModule = StartingModule }.append(Rule, endWithNewLine: true).Done()), e);
                         else
                             AnalysisUtils.pushError(Rule, String.Format("Definitions of variable '{0}' in the head and body of the rule: {1} differ: {2}",
-                                currVariable.VariableName, new ProgramPrinter(true) { _module = StartingModule }.append(Rule, endWithNewLine: true).Done(), e.Message), errors);
+                                currVariable.VariableName, new ProgramPrinter(true) { CurrentModule = StartingModule }.append(Rule, endWithNewLine: true).Done(), e.Message), errors);
                     }
                 }
             }

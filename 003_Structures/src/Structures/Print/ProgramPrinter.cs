@@ -7,7 +7,7 @@ namespace FourqlParser.Structures.Print
 {
     public class ProgramPrinter : Printer
     {
-        public Module _module { get; set; }
+        public Module CurrentModule { get; set; }
 
         public ProgramPrinter(bool printNewLinesInExpr = true) : base(printNewLinesInExpr) { }
 
@@ -22,7 +22,7 @@ namespace FourqlParser.Structures.Print
 
         public ProgramPrinter append(Module module, String indent = "")
         {
-            _module = module;
+            CurrentModule = module;
             Builder.AppendLine(String.Format("module {0} {{", module.Name));
             appendDomains(module, indent);
             appendRelations(module, indent);
@@ -141,7 +141,7 @@ namespace FourqlParser.Structures.Print
             String bodyPart = rule.Body == null ? "" :
                 " when " + rule.Body.Accept(new ExprPrinter(indent + "    ", PrintNewLines)
                 {
-                    Module = _module == null ? null : _module.Name
+                    Module = CurrentModule == null ? null : CurrentModule.Name
                 });
 
             Builder.Append(headPart);
@@ -187,16 +187,16 @@ namespace FourqlParser.Structures.Print
             return this;
         }
 
-        public ProgramPrinter appendLiteralNoEnd(Literal fact, String indent = "")
+        public ProgramPrinter appendLiteralNoEnd(Literal literal, String indent = "")
         {
-            Builder.Append(String.Format("{0}{1}(", indent, fact.RelationName));
-            for (var i = 0; i < fact.Values.Count; i++)
+            Builder.Append(String.Format("{0}{1}(", indent, literal.RelationName));
+            for (var i = 0; i < literal.Values.Count; i++)
             {
                 if (i != 0)
                 {
                     Builder.Append(", ");
                 }
-                Builder.Append(ValuePrinter.ToValueString(fact.Values[i]));
+                Builder.Append(ValuePrinter.ToValueString(literal.Values[i]));
             }
             Builder.Append(")");
 

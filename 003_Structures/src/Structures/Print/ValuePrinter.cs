@@ -23,8 +23,7 @@ namespace FourqlParser.Structures.Print
                     var numString = Convert.ToString(value, CultureInfo.InvariantCulture);
                     return numString.Contains('.') ? numString : numString + ".0";
                 case DomainType.DATE:
-                    DateTime dateTimeDate = (DateTime)value;
-                    return dateTimeDate.ToString("dd-MM-yyyy");
+                    return ((DateTime)value).ToString("dd-MM-yyyy");
                 case DomainType.DATE_TIME:
                     return ((DateTime)value).ToString("dd-MM-yyyy HH:mm", CultureInfo.InvariantCulture);
                 default:
