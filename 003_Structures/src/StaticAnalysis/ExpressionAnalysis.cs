@@ -43,7 +43,7 @@ namespace FourqlParser.StaticAnalysis
                 return Variables;
             } catch (Exception e)
             {
-                throw new Exception(string.Format("Error while checking the expression: {0}", expr.Accept(new ExprPrinter())).ToString(), e);
+                throw new Exception(string.Format("Error while checking the expression: {0}", expr.Accept(new ExprPrinter())), e);
             }
         }
 
@@ -55,7 +55,7 @@ namespace FourqlParser.StaticAnalysis
                 return;
             }
             var previous = enumerator.Current;
-            var internalExternal = !previous.Module.IsInternalExternal;
+            var notOnlyInternalExternal = !previous.Module.IsInternalExternal;
 
             while (enumerator.MoveNext())
             {
@@ -70,10 +70,10 @@ namespace FourqlParser.StaticAnalysis
                         AnalysisUtils.pushError(expr, string.Format("Variable '{0}' is defined by two or more primitive types - {1} in {2} (param no. {3}) from module '{4}' and {5} in {6} (param no. {7}) from module '{8}'", previous.VariableName, DomainTypeUtils.getName(previous.DomainType), previous.Literal.Accept(new ExprPrinter()).ToString(), previous.ParamNumber, previous.Module.Name, DomainTypeUtils.getName(next.DomainType), next.Literal.Accept(new ExprPrinter()).ToString(), next.ParamNumber, next.Module.Name), errors);
                     }
                 }
-                internalExternal = internalExternal || !next.Module.IsInternalExternal;
+                notOnlyInternalExternal = notOnlyInternalExternal || !next.Module.IsInternalExternal;
             }
 
-            if (!internalExternal)
+            if (!notOnlyInternalExternal)
             {
                 AnalysisUtils.pushError(expr, string.Format("Variable '{0}' is defined by proper types, but the variable's context refers to internal/external modules only that do not hold domain values and thus no value will be generated for them (sample: {1} in {2} (param no. {3}) from module '{4}')", previous.VariableName, DomainTypeUtils.getName(previous.DomainType), previous.Literal.Accept(new ExprPrinter()).ToString(), previous.ParamNumber, previous.Module.Name), errors);
             }

@@ -21,13 +21,13 @@ namespace FourqlParser.Parsers.Converters
 
 		private void addPrimitiveDomainRelations(Module module)
 		{
-            foreach(DomainType i in Enum.GetValues(typeof(DomainType)))
+            foreach(DomainType type in Enum.GetValues(typeof(DomainType)))
             {
-                if(!i.Equals(DomainType.VARIABLE))
+                if(!type.Equals(DomainType.VARIABLE))
                 {
                     Relation r = new Relation();
-                    r.Name = i.ToString().ToLower();
-                    r.PrimitiveDomains[0] = i;
+                    r.Name = type.ToString().ToLower();
+                    r.PrimitiveDomains[0] = type;
                     module.DomainRelations.Add(r);
                 }
             }
