@@ -1,7 +1,7 @@
 /*
  * Parser of the 4QL rule language.
  *
- * Reconstructed from ModuleParser.cs (rules, alternative and element labels,
+ * Matches ModuleParser.cs (rules, alternative and element labels,
  * alternative order). ModuleParser.cs is NOT regenerated at build time (this
  * file is removed from the Antlr4 items in FourqlParser.csproj); only its
  * _serializedATN string was produced from this grammar with the ANTLR 4.6.6
