@@ -97,10 +97,10 @@ namespace FourQLInterpreter.Reasoning
         private Row EvaluateExpression(Expression expression, IEnumerable<string> targetVariableNames, IEnumerable<ValueHolder> targetVariableValues,
             IEnumerable<string> freeVariableNames, IEnumerable<IEnumerable<ValueHolder>> freeVariableTable, LogicValue minValue)
         {
-            var m = LogicPrim.Min();
-            var me = freeVariableTable.FirstOrDefault() ?? new List<ValueHolder>();
+            var bestValue = LogicPrim.Min();
+            var bestFreeVariableRow = freeVariableTable.FirstOrDefault() ?? new List<ValueHolder>();
             var variableNames = targetVariableNames.Concat(freeVariableNames);
-            Explanation.Explanation me2 = null, explanation = null;
+            Explanation.Explanation bestExplanation = null, explanation = null;
             foreach (var freeVariableRow in freeVariableTable) //freeVariableRow = [Value1, Value2, ...]
             {
                 var res = LogicPrim.Min();
@@ -117,17 +117,17 @@ namespace FourQLInterpreter.Reasoning
                         targetVariableValues.Concat(freeVariableRow), minValue);
                     explanation = null;
                 }
-                if (LogicPrim.OrPrim(m, res).Equals(res))
+                if (LogicPrim.OrPrim(bestValue, res).Equals(res))
                 {
-                    me = freeVariableRow;
-                    m = res;
-                    me2 = explanation;
+                    bestFreeVariableRow = freeVariableRow;
+                    bestValue = res;
+                    bestExplanation = explanation;
                 }
-                if (m.Equals(LogicPrim.Max())) break;
+                if (bestValue.Equals(LogicPrim.Max())) break;
             }
-            return new Row {Value = m, 
-                Values = targetVariableValues.Concat(me).ToList(),
-                RowExplanation = me2};
+            return new Row {Value = bestValue, 
+                Values = targetVariableValues.Concat(bestFreeVariableRow).ToList(),
+                RowExplanation = bestExplanation};
         }
 
         private LogicValue EvaluateExpression(Expression expression, IEnumerable<string> variableNames, IEnumerable<ValueHolder> variableValues, LogicValue minValue)
@@ -161,8 +161,8 @@ namespace FourQLInterpreter.Reasoning
             IDictionary<string, IEnumerable<ValueHolder>> resultVariables = new Dictionary<string, IEnumerable<ValueHolder>>();
             foreach (var v in variables)
             {
-                var vv = v.Value.Where(r => !r.Module.IsInternalExternal).Select(r => modulesData[r.Module.Name].GetVariableDomainValues(r)).Aggregate((x, y) => x.Intersect(y)).Distinct();
-                resultVariables[v.Key] = vv;
+                var domainValues = v.Value.Where(r => !r.Module.IsInternalExternal).Select(r => modulesData[r.Module.Name].GetVariableDomainValues(r)).Aggregate((x, y) => x.Intersect(y)).Distinct();
+                resultVariables[v.Key] = domainValues;
             }
             return resultVariables;
         }

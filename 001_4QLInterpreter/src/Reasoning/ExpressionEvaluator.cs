@@ -221,8 +221,8 @@ namespace FourQLInterpreter.Reasoning
                 { expr.VariableName, new List<VariableRef>() { quantVarRef } }
             };
 
-            Evaluator.VariableGatherer v = new Evaluator.VariableGatherer(_currentModule.Module, ModulesData, quantifierVarBinds);
-            IDictionary<string, ICollection<VariableRef>> binds = expr.Next.Accept<IDictionary<string, ICollection<VariableRef>>>(v);
+            Evaluator.VariableGatherer variableGatherer = new Evaluator.VariableGatherer(_currentModule.Module, ModulesData, quantifierVarBinds);
+            IDictionary<string, ICollection<VariableRef>> binds = expr.Next.Accept<IDictionary<string, ICollection<VariableRef>>>(variableGatherer);
 
             //All the relations that the quantifier variable is used with
             ICollection<VariableRef> varRelationRefs = binds[expr.VariableName];
