@@ -33,21 +33,21 @@ namespace FourQLInterpreter.Reasoning
             RelationDataDict = new Dictionary<string, RelationData>();
 
             //add domains 
-            foreach (var p in Module.Domains)
-                AddDomain(p);
+            foreach (var domain in Module.Domains)
+                AddDomain(domain);
 
             // Add predefined domains
             AddPredefinedDomains();
 
             // Add Relations
-            foreach (var p in Module.Relations)
-                AddRelation(p);
+            foreach (var relation in Module.Relations)
+                AddRelation(relation);
 
-            foreach (var p in Module.Facts)
-                AddFact(p, true);
+            foreach (var fact in Module.Facts)
+                AddFact(fact, true);
 
-            foreach (var p in Module.Rules)
-                AddConstantsFromHead(p.Head);
+            foreach (var rule in Module.Rules)
+                AddConstantsFromHead(rule.Head);
         }
 
         private void AddConstantsFromHead(Fact head)
@@ -125,12 +125,12 @@ namespace FourQLInterpreter.Reasoning
             return LogicValue.FALSE;
         }
 
-        private static LogicValue DetermineValue(bool v1, LogicValue v2)
+        private static LogicValue DetermineValue(bool value, LogicValue currentValue)
         {
-            switch (v2)
+            switch (currentValue)
             {
-                case LogicValue.FALSE: return v1 ? LogicValue.INCONSISTENT : LogicValue.FALSE;
-                case LogicValue.TRUE: return v1 ? LogicValue.TRUE : LogicValue.INCONSISTENT;
+                case LogicValue.FALSE: return value ? LogicValue.INCONSISTENT : LogicValue.FALSE;
+                case LogicValue.TRUE: return value ? LogicValue.TRUE : LogicValue.INCONSISTENT;
             }
             return LogicValue.INCONSISTENT;
         }
