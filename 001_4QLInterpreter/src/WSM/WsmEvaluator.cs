@@ -39,13 +39,13 @@ namespace FourQLInterpreter.WSM
 		{
 			InsertFacts ();
 
-			bool modelChanged = false;
-			while (!modelChanged) {
-				modelChanged = true;
+			bool modelUnchanged = false;
+			while (!modelUnchanged) {
+				modelUnchanged = true;
 				foreach (Rule rule in CurrentModule.Rules) {
 					EvaluationEvent result = GenerateFacts (rule, LogicValue.TRUE);
 					Log.Debug ("Generating " + LogicValue.TRUE + " facts from rule: " + rule.ToString () + "\nGenerated " + result.ToString ());
-					modelChanged = HasModelChanged (result) ? false : modelChanged;
+					modelUnchanged = HasModelChanged (result) ? false : modelUnchanged;
 				}
 			}
 		}
@@ -127,25 +127,25 @@ namespace FourQLInterpreter.WSM
 					Fact fact = CreateFact (rule, variableValues);
 
 					// Add fact to model
-					var truth = _model.AddFact (fact, true);
-					if (truth.Equals (FactResult.FACT_CHANGED)) {
+					var factResult = _model.AddFact (fact, true);
+					if (factResult.Equals (FactResult.FACT_CHANGED)) {
 						_inconsistencies++;
 					}
 					
 					// Add event to consolidated event
-					eventFacts.AddFact (fact, truth);
+					eventFacts.AddFact (fact, factResult);
 
 					//  If value is equal to Negation => must add negated fact too
 					if (value.Equals (LogicValue.INCONSISTENT)) {
 						// Add negated fact to model
 						var notFact = new Fact{ IsNegative = !fact.IsNegative, Values = fact.Values, RelationName = fact.RelationName };
-						FactResult notTruth = _model.AddFact (notFact, true);
-						if (notTruth.Equals (FactResult.FACT_CHANGED)) {
+						FactResult notFactResult = _model.AddFact (notFact, true);
+						if (notFactResult.Equals (FactResult.FACT_CHANGED)) {
 							_inconsistencies++;
 						}
 
 						// Add to the consolidated event
-						eventFacts.AddFact (notFact, notTruth);
+						eventFacts.AddFact (notFact, notFactResult);
 					}
 				}
 			}
@@ -173,14 +173,14 @@ namespace FourQLInterpreter.WSM
 
 		protected virtual void FindCorrection ()
 		{
-			bool modelChanged = false;
-			while (!modelChanged) {
-				modelChanged = true;
+			bool modelUnchanged = false;
+			while (!modelUnchanged) {
+				modelUnchanged = true;
 				foreach (Rule rule in CurrentModule.Rules) {
 					Log.Debug ("Generating " + LogicValue.INCONSISTENT + " facts from rule: " + rule.ToString ());
 					EvaluationEvent result = GenerateFacts (rule, LogicValue.INCONSISTENT);
 					Log.Debug ("Generated " + result.ToString());
-					modelChanged = HasModelChanged (result) ? false : modelChanged;
+					modelUnchanged = HasModelChanged (result) ? false : modelUnchanged;
 				}
 			}
 		}
