@@ -33,18 +33,18 @@ namespace FourQLInterpreter.WSM
         {
             StringBuilder sb = new StringBuilder("WSM Evaluation history of module " + EvaluatedModule.Name);
             sb.AppendLine();
-            foreach (var iter in Iterations)
+            foreach (var iteration in Iterations)
             {
-                sb.AppendLine("Iteration " + iter.Key);
-                foreach (EvaluationEvent ee in iter.Value)
+                sb.AppendLine("Iteration " + iteration.Key);
+                foreach (EvaluationEvent evaluationEvent in iteration.Value)
                 {
-                    sb.AppendLine(ee.ToString());
+                    sb.AppendLine(evaluationEvent.ToString());
                 }
             }
             sb.AppendLine("FINAL MODEL of " + EvaluatedModule.Name);
-            foreach(RelationData cert in Model.RelationDataDict.Values)
+            foreach(RelationData relationData in Model.RelationDataDict.Values)
             {
-                sb.AppendLine(cert.ToString());
+                sb.AppendLine(relationData.ToString());
             }
 
             return sb.ToString();

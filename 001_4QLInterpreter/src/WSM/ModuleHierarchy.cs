@@ -82,15 +82,15 @@ namespace FourQLInterpreter.WSM
             return _hierarchyGraph;
         }
 
-        void LayerDfs(Vertex vertex, int i)
+        void LayerDfs(Vertex vertex, int layer)
         {
-            if (vertex.Layer < i)
+            if (vertex.Layer < layer)
             {
                 vertex.EdgesFrom.Remove(vertex);
-                vertex.Layer = i;
+                vertex.Layer = layer;
                 foreach (Vertex v in vertex.EdgesFrom)
                 {
-                    LayerDfs(v, i + 1);
+                    LayerDfs(v, layer + 1);
                 }
             }
         }
