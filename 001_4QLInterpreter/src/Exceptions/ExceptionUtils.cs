@@ -12,7 +12,7 @@ namespace FourQLInterpreter.Exceptions
             var innerEx = exception.InnerException;
             while (innerEx != null)
             {
-                messages.Append(String.Format("\nReason: "));
+                messages.Append("\nReason: ");
                 messages.Append(innerEx.Message);
                 innerEx = innerEx.InnerException;
             }

@@ -139,8 +139,7 @@ namespace FourQLInterpreter.Reasoning
                     MinValue = minValue
                 };
                 
-            var res = expression.Accept(evaluator);
-            return res;
+            return expression.Accept(evaluator);
         }
 
         /// <summary>

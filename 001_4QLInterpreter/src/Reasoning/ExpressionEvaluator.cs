@@ -44,9 +44,7 @@ namespace FourQLInterpreter.Reasoning
         public virtual LogicValue visitLiteral(Literal literal)
         {
             IList<ValueHolder> substValues = SubstituteVariables(literal, VariableValues);
-            LogicValue result = _currentModule.GetLiteraValue(literal.RelationName, substValues);
-
-            return result;
+            return _currentModule.GetLiteraValue(literal.RelationName, substValues);
         }
 
         /// <summary>

@@ -161,14 +161,13 @@ namespace FourQLInterpreter.WSM
 		private Fact CreateFact (Rule rule, IDictionary<String, ValueHolder> variableValues)
 		{
 			// Substitute variables in head with corresponding value in row
-			var fact = new Fact {
+			return new Fact {
 				IsNegative = rule.Head.IsNegative,
 				ParserContext = null,
 				RelationName = rule.Head.RelationName,
 				Values = (from val in rule.Head.Values
 				         select val.Type.Equals (DomainType.VARIABLE) ? variableValues [val.Value.ToString ()] : val).ToList ()
 			};
-			return fact;
 		}
 
 		protected virtual void FindCorrection ()

@@ -78,7 +78,6 @@ namespace FourQLInterpreter.Reasoning.Explanation
         public override LogicValue visitAll(AllExpression allExpr)
         {
             var variables = GetVariableValuesForQuantifier(allExpr);
-            var size = ResultExplanation.QuantifierValues.Count;
             VariableValues.PushNewEnv();
             var resValue = LogicValue.TRUE;
 
