@@ -27,14 +27,14 @@ namespace FourQLInterpreter.Reasoning
         /// Evaluates expression evaluating only the variables passed in param, all the other variables are assumed to be in their min value
         public Result Evaluate(Expression expression, ICollection<string> targetVariableNames)
         {
-            return Evaluate(expression, ModulesData["_queryEntryPoint"].Module, targetVariableNames, default(LogicValue));
+            return Evaluate(expression, ModulesData["_queryEntryPoint"].Module, targetVariableNames, LogicValue.FALSE);
             
         }
 
         public Result Evaluate(Expression expression, Module module, 
             ICollection<string> targetVariableNames)
         {
-            return Evaluate(expression, module, targetVariableNames, default(LogicValue));
+            return Evaluate(expression, module, targetVariableNames, LogicValue.FALSE);
         }
 
         /// Evaluates expression in the given module, taking all the variables that exist in the expression and its module as target variables

@@ -55,7 +55,7 @@ namespace FourQLInterpreter.Reasoning
             var relation = _relationDict[head.RelationName];
             for (var i = 0; i < head.Values.Count; i++)
             {
-                if (head.Values[i].Type.Equals(default(DomainType)))
+                if (head.Values[i].Type.Equals(DomainType.VARIABLE))
                     continue;
                 if (relation.PrimitiveDomains.ContainsKey(i))
                 {
