@@ -69,10 +69,10 @@ namespace FourqlModeler.Dialogs
                 return;
             }
 
-            ImportExecutor ie = new ImportExecutor();
+            ImportExecutor importExecutor = new ImportExecutor();
             try
             {
-                ie.execute(dlg.FileName, ModuleRepository.Instance.Modules);
+                importExecutor.execute(dlg.FileName, ModuleRepository.Instance.Modules);
             }
             catch (Exception ex)
             {

@@ -160,8 +160,8 @@ namespace FourqlModeler.Utility
 
             foreach (var entry in module.InvalidDefinitions.DuplicatedRelations)
             {
-                foreach (Relation domain in entry.Value)
-                    addError(moduleViewModel, module, errorId++, groupId, domain, "Duplicated Relation Error", string.Format("Relation '{0}' in module '{1}' is defined more than once.", domain.Name, module.Name));
+                foreach (Relation relation in entry.Value)
+                    addError(moduleViewModel, module, errorId++, groupId, relation, "Duplicated Relation Error", string.Format("Relation '{0}' in module '{1}' is defined more than once.", relation.Name, module.Name));
                 groupId++;
             }
 
@@ -231,13 +231,13 @@ namespace FourqlModeler.Utility
                 foreach (var modelView in module.Value)
                 {
                     if (duplicatedModels.Add(modelView))
-                        foreach (Module module2 in modelView.CurrentProgram.FindModules(module.Key))
+                        foreach (Module duplicate in modelView.CurrentProgram.FindModules(module.Key))
                         {
                             description.Append("\n  ");
                             description.Append(++iterator);
                             description.Append(". ");
                             description.Append(modelView.FileDir + modelView.FileName);
-                            description.Append(String.Format(" at {0}:{1}", module2.startLine(), module2.startColumn()));
+                            description.Append(String.Format(" at {0}:{1}", duplicate.startLine(), duplicate.startColumn()));
                         }
                 }
                 string desc = description.ToString();
@@ -247,9 +247,9 @@ namespace FourqlModeler.Utility
                 {
                     if (!duplicatedModels.Contains(modelView))
                     {
-                        foreach (Module module2 in modelView.CurrentProgram.FindModules(module.Key))
+                        foreach (Module duplicate in modelView.CurrentProgram.FindModules(module.Key))
                         {
-                            addError(modelView, module2, errorId++, groupId, module2, "Duplicated Module Error", desc);
+                            addError(modelView, duplicate, errorId++, groupId, duplicate, "Duplicated Module Error", desc);
                         }
                         duplicatedModels.Add(modelView);
                     }

@@ -14,13 +14,13 @@ namespace FourqlModeler.Views
     {
         private object sender;
         private ModuleView parent;
-        public HistoryView(EvaluationHistory wsmData, object sender, ModuleView moduleView)
+        public HistoryView(EvaluationHistory history, object sender, ModuleView moduleView)
         {
             this.sender = sender;
             this.parent = moduleView;
             InitializeComponent();
-            this.HistoryViewModel.Module = wsmData.EvaluatedModule;
-            this.HistoryViewModel.Events = ViewModels.HistoryViewModel.BuildEvents(wsmData);
+            this.HistoryViewModel.Module = history.EvaluatedModule;
+            this.HistoryViewModel.Events = ViewModels.HistoryViewModel.BuildEvents(history);
         }
 
         private void ButtonBase_OnClick(Object o, RoutedEventArgs e)

@@ -109,15 +109,15 @@ namespace FourqlModeler.Views
             // Handles what needs to be done if there are any dirty files still left
             if (dirtyModuleModels.Count > 0)
             {
-                MessageBoxResult r = MessageBox.Show("One or more module models might be unsaved. Do you want to save them all?", "Unsaved changes", MessageBoxButton.YesNoCancel, MessageBoxImage.Question);
+                MessageBoxResult answer = MessageBox.Show("One or more module models might be unsaved. Do you want to save them all?", "Unsaved changes", MessageBoxButton.YesNoCancel, MessageBoxImage.Question);
 
-                if (r == MessageBoxResult.Cancel)
+                if (answer == MessageBoxResult.Cancel)
                 {
                     e.Cancel = true;
                     return;
                 }
 
-                if (r == MessageBoxResult.Yes)
+                if (answer == MessageBoxResult.Yes)
                 {
                     string errorMessage = null;
 
@@ -314,10 +314,10 @@ namespace FourqlModeler.Views
         {
             var identifier = $"ReasoningOrder#graph";
             // Check whether the file is already explored
-            LayoutDocument tmp = TabController.GetTab(identifier);
-            if (tmp != null)
+            LayoutDocument oldTab = TabController.GetTab(identifier);
+            if (oldTab != null)
             {
-                tmp.Close();
+                oldTab.Close();
             }
 
             var graph = new ModuleGraphBuilder().Build(reasoningOrder, showRelationDependency);

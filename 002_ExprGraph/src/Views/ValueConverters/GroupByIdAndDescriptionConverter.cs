@@ -9,8 +9,8 @@ namespace FourqlModeler.Views.ValueConverters
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            var grp = (value as ErrorDesc);
-            return $"#{grp.GroupId}. {grp.Description}";
+            var error = (value as ErrorDesc);
+            return $"#{error.GroupId}. {error.Description}";
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -22,25 +22,25 @@ namespace FourqlModeler.Views.ValueConverters
 
         public bool Convert(IEnumerable values)
         {
-            foreach (var i in values)
+            foreach (var item in values)
             {
-                if (i is IEnumerable)
+                if (item is IEnumerable)
                 {
-                    if (Convert(i as IEnumerable))
+                    if (Convert(item as IEnumerable))
                         continue;
                     
                     return false;
                 }
 
-                if (i is System.Windows.Data.CollectionViewGroup)
+                if (item is System.Windows.Data.CollectionViewGroup)
                 {
-                    if (Convert((i as System.Windows.Data.CollectionViewGroup).Items))
+                    if (Convert((item as System.Windows.Data.CollectionViewGroup).Items))
                         continue;
 
                     return false;
                 }
 
-                if (i is FourqlModeler.ViewModels.ModuleViewModel && (i as ModuleViewModel).SyntaxErrors.Count > 0)
+                if (item is FourqlModeler.ViewModels.ModuleViewModel && (item as ModuleViewModel).SyntaxErrors.Count > 0)
                     return false;
             }
 

@@ -86,16 +86,16 @@ namespace FourqlModeler.Views.GraphExtensions.ExprGraph
           
             if (moduleExpr.IsNegative)
             {
-                NegVertex nv = new NegVertex
+                NegVertex negVertex = new NegVertex
                 {
                     Pattern = $"neg({ValuePattern(nextVertex.LogicValue)})",
                     LogicValue = (nextVertex.LogicValue != null) ? (LogicValue?)Logic.not(nextVertex.LogicValue ?? LogicValue.TRUE) : (LogicValue?)null
                 };
 
-                Graph.AddVertex(nv);
+                Graph.AddVertex(negVertex);
                 var valuePattern = ValuePattern(nextVertex.LogicValue);
-                Graph.AddEdge(new ExtendedEdge(nv, nextVertex, 1.0) { Label = valuePattern, NotImportant = valuePattern == "?" });
-                nextVertex = nv;
+                Graph.AddEdge(new ExtendedEdge(negVertex, nextVertex, 1.0) { Label = valuePattern, NotImportant = valuePattern == "?" });
+                nextVertex = negVertex;
             }
 
             if (moduleExpr.InValues.Count > 0)
@@ -111,16 +111,16 @@ namespace FourqlModeler.Views.GraphExtensions.ExprGraph
                     pattern.Append(" ").Append(val.ToString());
                 }
 
-                InVertex iv = new InVertex
+                InVertex inVertex = new InVertex
                 {
                     Pattern = pattern.Append(" }").ToString(),
                     LogicValue = actualValue
                 };
 
-                Graph.AddVertex(iv);
+                Graph.AddVertex(inVertex);
                 var valuePattern = ValuePattern(nextVertex.LogicValue);
-                Graph.AddEdge(new ExtendedEdge(iv, nextVertex, 1.0) { Label = valuePattern, NotImportant = valuePattern == "?" });
-                nextVertex = iv;
+                Graph.AddEdge(new ExtendedEdge(inVertex, nextVertex, 1.0) { Label = valuePattern, NotImportant = valuePattern == "?" });
+                nextVertex = inVertex;
             }
 
             ModuleVertex result = new ModuleVertex
@@ -206,14 +206,14 @@ namespace FourqlModeler.Views.GraphExtensions.ExprGraph
             };
             Graph.AddVertex(result);
 
-            QuantifierVariableVertex varVar = new QuantifierVariableVertex(result);           
-            Graph.AddVertex(varVar);
+            QuantifierVariableVertex variableVertex = new QuantifierVariableVertex(result);           
+            Graph.AddVertex(variableVertex);
 
             LogicValueVertex nextVertex = exExpr.Next.Accept(this);
 
             var valuePattern = ValuePattern(nextVertex.LogicValue);
-            Graph.AddEdge(new ExtendedEdge(result, varVar, 1.0) { Label = valuePattern, NotImportant = valuePattern == "?" });
-            Graph.AddEdge(new ExtendedEdge(varVar, nextVertex, 1.0) { Label = valuePattern, NotImportant = valuePattern == "?" });
+            Graph.AddEdge(new ExtendedEdge(result, variableVertex, 1.0) { Label = valuePattern, NotImportant = valuePattern == "?" });
+            Graph.AddEdge(new ExtendedEdge(variableVertex, nextVertex, 1.0) { Label = valuePattern, NotImportant = valuePattern == "?" });
 
             if (oldVarValue != null) {
                 qantifiedVariableValues[exExpr.VariableName]  = oldVarValue;
@@ -251,13 +251,13 @@ namespace FourqlModeler.Views.GraphExtensions.ExprGraph
                 VariableDomain = allExpr.VariableDomain
             };
             Graph.AddVertex(result);
-            QuantifierVariableVertex varVar = new QuantifierVariableVertex(result);
-            Graph.AddVertex(varVar);
+            QuantifierVariableVertex variableVertex = new QuantifierVariableVertex(result);
+            Graph.AddVertex(variableVertex);
 
             LogicValueVertex nextVertex = allExpr.Next.Accept(this);
             var valuePattern = ValuePattern(nextVertex.LogicValue);
-            Graph.AddEdge(new ExtendedEdge(result, varVar, 1.0) { Label = valuePattern, NotImportant = valuePattern == "?" });
-            Graph.AddEdge(new ExtendedEdge(varVar, nextVertex, 1.0) { Label = valuePattern, NotImportant = valuePattern == "?" });
+            Graph.AddEdge(new ExtendedEdge(result, variableVertex, 1.0) { Label = valuePattern, NotImportant = valuePattern == "?" });
+            Graph.AddEdge(new ExtendedEdge(variableVertex, nextVertex, 1.0) { Label = valuePattern, NotImportant = valuePattern == "?" });
 
             if (oldVarValue != null)
             {

@@ -36,10 +36,10 @@ namespace FourqlModeler.Views.GraphExtensions.WSMGraph
             //##//
             //## Domains branch of the graph
             //##//
-            Func<KeyValuePair<DomainType, ICollection<Object>>, bool> pdvc = domainEntry => domainEntry.Value.Count > 0;
-            Func<KeyValuePair<Domain, ICollection<Object>>, bool> ddvc = domainEntry => domainEntry.Value.Count > 0;
-            var primDomainValues = wsmData.PrimitiveDomainValues.Where(pdvc);
-            var definedDomainValues = wsmData.DefinedDomainValues.Where(ddvc);
+            Func<KeyValuePair<DomainType, ICollection<Object>>, bool> hasPrimitiveValues = domainEntry => domainEntry.Value.Count > 0;
+            Func<KeyValuePair<Domain, ICollection<Object>>, bool> hasDefinedValues = domainEntry => domainEntry.Value.Count > 0;
+            var primDomainValues = wsmData.PrimitiveDomainValues.Where(hasPrimitiveValues);
+            var definedDomainValues = wsmData.DefinedDomainValues.Where(hasDefinedValues);
             if (primDomainValues.Count() + definedDomainValues.Count() > 0)
             {
                 // Add a branch for all domain types
@@ -151,7 +151,7 @@ namespace FourqlModeler.Views.GraphExtensions.WSMGraph
                         g.AddEdge(new ExtendedEdge(relationVertex, literalVertex));
 
                         // Keep track of the logic value of the things below this literal
-                        LogicValue? littLogicValue = null;
+                        LogicValue? literalLogicValue = null;
 
                         // For each fact, create a vertex and hang it onto the literal
                         foreach (var fact in literalEntry.Value.Facts)
@@ -165,8 +165,8 @@ namespace FourqlModeler.Views.GraphExtensions.WSMGraph
                             g.AddVertex(factVertex);
                             g.AddEdge(new ExtendedEdge(literalVertex, factVertex));
 
-                            littLogicValue = littLogicValue == null ? fact.Value :
-                                littLogicValue.Value == fact.Value ? littLogicValue.Value : LogicValue.INCONSISTENT;
+                            literalLogicValue = literalLogicValue == null ? fact.Value :
+                                literalLogicValue.Value == fact.Value ? literalLogicValue.Value : LogicValue.INCONSISTENT;
                         }
 
                         // For each rule-fact, create a vertex and hang it onto the literal and 
@@ -211,12 +211,12 @@ namespace FourqlModeler.Views.GraphExtensions.WSMGraph
                                 handledRules.Remove(rule);
                             }
 
-                            littLogicValue = littLogicValue == null ? fact.Value :
-                                littLogicValue.Value == fact.Value ? littLogicValue.Value : LogicValue.INCONSISTENT;
+                            literalLogicValue = literalLogicValue == null ? fact.Value :
+                                literalLogicValue.Value == fact.Value ? literalLogicValue.Value : LogicValue.INCONSISTENT;
                         }
 
                         // Update the logic value of the literal
-                        literalVertex.LogicValue = littLogicValue.Value;
+                        literalVertex.LogicValue = literalLogicValue.Value;
                     }
                 }
             }

@@ -96,13 +96,13 @@ namespace FourqlModeler.Views.GraphExtensions.WSMGraph
                     foreach (var row in calcresult.Rows)
                     {
                         //create variable setter for Literal R(X0, X1, ..., Xn) => outRes = new Literal R(p0, p1, ..., pn)
-                        var varsetter = row.Values.GetEnumerator();
+                        var valueEnum = row.Values.GetEnumerator();
                         var fieldEnum = calcresult.Fields.GetEnumerator();
                         var varmap = new Dictionary<string, ValueHolder>();
 
-                        while (varsetter.MoveNext() && fieldEnum.MoveNext())
+                        while (valueEnum.MoveNext() && fieldEnum.MoveNext())
                         {
-                            varmap.Add(fieldEnum.Current.Name, new ValueHolder(varsetter.Current, fieldEnum.Current.Type));
+                            varmap.Add(fieldEnum.Current.Name, new ValueHolder(valueEnum.Current, fieldEnum.Current.Type));
                         }
 
                         var outRes = new ExprValueSetter(varmap).SetInFact(new Fact()
@@ -129,13 +129,13 @@ namespace FourqlModeler.Views.GraphExtensions.WSMGraph
                         foreach (var row in ruleResult.Rows)
                         {
                             //create variable setter for Literal R(X0, X1, ..., Xn) => outRes = new Literal R(p0, p1, ..., pn)
-                            var varsetter = row.Values.GetEnumerator();
+                            var valueEnum = row.Values.GetEnumerator();
                             var fieldEnum = ruleResult.Fields.GetEnumerator();
                             var varmap = new Dictionary<string, ValueHolder>();
 
-                            while (varsetter.MoveNext() && fieldEnum.MoveNext())
+                            while (valueEnum.MoveNext() && fieldEnum.MoveNext())
                             {
-                                varmap.Add(fieldEnum.Current.Name, new ValueHolder(varsetter.Current, fieldEnum.Current.Type));
+                                varmap.Add(fieldEnum.Current.Name, new ValueHolder(valueEnum.Current, fieldEnum.Current.Type));
                             }
 
                             var outRes = new ExprValueSetter(varmap).SetInFact(rule.Head);
