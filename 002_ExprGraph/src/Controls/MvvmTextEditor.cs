@@ -90,7 +90,7 @@ namespace FourqlModeler.Controls
                     string newValue = (string)args.NewValue;
                     if (!target.Text.Equals(newValue))
                     {
-                        target.Text = (string)args.NewValue;
+                        target.Text = newValue;
                     }
                 }));
 
