@@ -87,7 +87,7 @@ namespace FourqlModeler.Views.GraphExtensions.WSMGraph
 
                     #region EVALUATE FACTS FOR EVERY PASSIBLE LITERAL
                     //build a literal R(X0, X1, ..., Xn) for every relation R(p0, p1, ..., pn) from the module
-                    //! means, that the X0...Xn are of type CUSTOM
+                    //! means, that the X0...Xn are of type VARIABLE
                     var relationLiteral = BuildRelationLiteral(relation, module);
 
                     //evaluate all obvious facts (that have no rules with them in the head)
