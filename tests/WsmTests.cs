@@ -44,6 +44,16 @@ namespace FourqlTests
             Assert.Equal(LogicValue.TRUE, row.Value);
             Assert.Equal("t", row.Values.Single().Value);
             Assert.Equal(new LogicValue?[] { LogicValue.TRUE }, row.RowExplanation.LiteralValues);
+
+            // a quantifier's witness is the value that set its result, not a later one that left it as it was
+            m = Load(@"module m {
+              domains { d : literal; }
+              relations { p(d); q(d); }
+              facts { p(a); NOT p(a); NOT p(b); q(a); NOT q(a); q(b); }
+            }");
+            m.ExpressionEvaluator.Explain = true;
+            Assert.Equal("a", m.Query("EXISTS X : m.d m.p(X)", new List<string>()).Rows.Single().RowExplanation.QuantifierVariables.Single().Value);
+            Assert.Equal("a", m.Query("ALL X : m.d m.q(X)", new List<string>()).Rows.Single().RowExplanation.QuantifierVariables.Single().Value);
         }
 
         [Fact]

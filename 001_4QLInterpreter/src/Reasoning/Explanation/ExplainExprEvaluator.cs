@@ -52,7 +52,7 @@ namespace FourQLInterpreter.Reasoning.Explanation
             {
                 VariableValues.Set(exExpr.VariableName, value);
                 resValue = Logic.Or(resValue, exExpr.Next.Accept(this));
-                if (resValue >= oldLogicValue)
+                if (resValue > oldLogicValue || lastTrueValue == null)
                 {
                     lastQuantifierValues = new Dictionary<QantifierExpression, LogicValue?>(quantifierValues);
                     lastQuantifierVariables = new Dictionary<QantifierExpression, ValueHolder>(quantifierVariables);
@@ -91,7 +91,7 @@ namespace FourQLInterpreter.Reasoning.Explanation
             {
                 VariableValues.Set(allExpr.VariableName, value);
                 resValue = Logic.And(resValue, allExpr.Next.Accept(this));
-                if (resValue <= oldLogicValue)
+                if (resValue < oldLogicValue || lastFalseValue == null)
                 {
                     lastQuantifierValues = new Dictionary<QantifierExpression, LogicValue?>(quantifierValues);
                     lastQuantifierVariables = new Dictionary<QantifierExpression, ValueHolder>(quantifierVariables);
