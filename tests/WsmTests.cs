@@ -104,6 +104,8 @@ namespace FourqlTests
             Assert.Equal(LogicValue.TRUE, older["ann,70"]);
             Assert.Equal(LogicValue.FALSE, older["cid,10"]);
             Assert.Equal(LogicValue.TRUE, Query(m, "math.eq(a, a) and math.sum(2, 3, 5)")[""]);
+            Assert.Equal(LogicValue.FALSE, Query(m, "math.product(100000, 100000, 1410065408)")[""]);
+            Assert.Equal(LogicValue.FALSE, Query(m, "math.sum(2147483647, 1, -2147483648)")[""]);
         }
     }
 }

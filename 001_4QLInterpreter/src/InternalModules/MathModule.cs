@@ -307,7 +307,7 @@ namespace FourQLInterpreter.InternalModules
                         return LogicValue.FALSE;
                     break;
                 case "sum":
-                    if (values[0].valueAs<int>() + values[1].valueAs<int>() != values[2].valueAs<int>())
+                    if ((long)values[0].valueAs<int>() + values[1].valueAs<int>() != values[2].valueAs<int>())
                         return LogicValue.FALSE;
                     break;
                 case "sumR":
@@ -315,7 +315,7 @@ namespace FourQLInterpreter.InternalModules
                         return LogicValue.FALSE;
                     break;
                 case "product":
-                    if (values[0].valueAs<int>() * values[1].valueAs<int>() != values[2].valueAs<int>())
+                    if ((long)values[0].valueAs<int>() * values[1].valueAs<int>() != values[2].valueAs<int>())
                         return LogicValue.FALSE;
                     break;
                 case "productR":
