@@ -34,7 +34,9 @@ module town {
         [Fact]
         public void LoadThenQueryPrintsVariableValuesAndLogicValues()
         {
-            var output = Repl(new App(), "load " + WriteFile(Family) + ";", "people.ancestor(X, Y) and NOT people.likes(X, Y)");
+            var path = Path.Combine(Path.GetTempPath(), "4ql family.4ql");
+            File.WriteAllText(path, Family);
+            var output = Repl(new App(), "load \"" + path + "\";", "people.ancestor(X, Y) and NOT people.likes(X, Y)");
             Assert.Contains("Program loaded!", output);
             var rows = output.Split('\n').Where(l => l.StartsWith("|")).Select(l => string.Join(" ", l.Split('|', ' ').Where(c => c != ""))).ToList();
             Assert.Equal("X Y Logic value", rows[0]);

@@ -60,7 +60,7 @@ namespace FourQLInterpreter.Application {
                         Console.WriteLine("Please input path to module");
                         return;
                     }
-                    LoadModules(splitUserInput[1]);
+                    LoadModules(userInput.Substring(splitUserInput[0].Length).Trim().Trim('"'));
                     break;
                 case "exit":
                     Exit();
