@@ -100,6 +100,7 @@ module town {
         [InlineData("module a { relations { p(literal); } facts { p(1); } }", "is of type 'literal' while in the literal it is 'integer'")]
         [InlineData("module a { relations { p(literal); q(literal); } rules { p(Y) when q(X); } facts { } }", "There is no variable 'Y' in the body")]
         [InlineData("module a { relations { p(integer); s(integer); } rules { s(X) when p(X) and math.sum(X, 1, M) and math.lt(M, 5); } facts { p(1); } }", "refers to internal/external modules only")]
+        [InlineData("module a { relations { p(literal); } rules { p(x) when math.(EXISTS Y : integer gt(Y, 3)); } facts { } }", "refers to internal/external modules only")]
         public void BadFilesAreRefusedWithAMessage(string program, string message)
         {
             var app = new App();

@@ -75,7 +75,8 @@ namespace FourqlParser.StaticAnalysis
 
             if (!notOnlyInternalExternal)
             {
-                AnalysisUtils.pushError(expr, string.Format("Variable '{0}' is defined by proper types, but the variable's context refers to internal/external modules only that do not hold domain values and thus no value will be generated for them (sample: {1} in {2} (param no. {3}) from module '{4}')", previous.VariableName, DomainTypeUtils.getName(previous.DomainType), previous.Literal.Accept(new ExprPrinter()).ToString(), previous.ParamNumber, previous.Module.Name), errors);
+                var sample = variableEntry.FirstOrDefault(reference => !reference.isBound()) ?? previous;
+                AnalysisUtils.pushError(expr, string.Format("Variable '{0}' is defined by proper types, but the variable's context refers to internal/external modules only that do not hold domain values and thus no value will be generated for them (sample: {1} in {2} (param no. {3}) from module '{4}')", sample.VariableName, DomainTypeUtils.getName(sample.DomainType), sample.Literal?.Accept(new ExprPrinter()).ToString(), sample.ParamNumber, sample.Module.Name), errors);
             }
         }
 
