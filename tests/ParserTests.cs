@@ -75,6 +75,14 @@ module main {
             Assert.Equal(0, errors.ErrorCount);
         }
 
+        [Fact]
+        public void ExpressionsPrintWithTheGivenSignsAndModule()
+        {
+            var errors = new ParserDispatcher.Errors();
+            var expr = ParserDispatcher.toExpr(ParserDispatcher.parseExpr("m.(EXISTS X : m.d p(X) or NOT EXISTS Y : m.d (p(Y) and q(Y)))", errors));
+            Assert.Equal("m.(EXISTS X : d p(X) | ~ (EXISTS Y : d (p(Y) & q(Y))))", new ExprPrinter("", false, "|", "&", "~").ConvertExpr(expr, false).ToString());
+        }
+
         [Theory]
         [InlineData("b.q(X) and EXISTS Y : b.d b.q(Y)")]
         [InlineData("b.q(X) and ALL Y : b.d b.q(Y)")]

@@ -48,7 +48,7 @@ namespace FourqlParser.Structures.Print {
 
         private string OrSign = "OR";
         private string AndSign = "AND";
-        private string NotSign = "NOT ";
+        private string NotSign = "NOT";
 
         private string ExistsSign = "EXISTS ";
         private string AllSign = "ALL ";
@@ -56,6 +56,9 @@ namespace FourqlParser.Structures.Print {
         public ExprPrinter(string indent = "", bool printNewLines = true,
             string orSign = "OR", string andSign = "AND", string notSign = "NOT") : base(printNewLines) {
             this.Indent = indent;
+            this.OrSign = orSign;
+            this.AndSign = andSign;
+            this.NotSign = notSign;
         }
 
         public StringBuilder ConvertExpr(Expression expr, bool appendSemicolon = true) {
@@ -89,7 +92,7 @@ namespace FourqlParser.Structures.Print {
         }
 
         public StringBuilder visitNeg(NegExpression negExpr) {
-            this.Append(NotSign);
+            this.Append(NotSign + " ");
             this.appendWithBrackets(negExpr.Next, ExprType.Not);
 
             return this.Builder;
@@ -129,7 +132,7 @@ namespace FourqlParser.Structures.Print {
 
         public StringBuilder visitModule(ModuleExpression moduleExpr) {
             if (moduleExpr.IsNegative)
-                this.Builder.Append(NotSign);
+                this.Builder.Append(NotSign + " ");
 
             var oldModule = this.Module;
             this.Module = moduleExpr.ModuleName;
@@ -187,7 +190,7 @@ namespace FourqlParser.Structures.Print {
                     this.AppendLine();
                     this.Append((PrintNewLines ? this.Indent : "") + this.OrSign + " ");
 
-                    this.Append(currNext.Accept(new ExprPrinter(this.Indent + "  ", PrintNewLines, OrSign, AndSign, NotSign)).ToString());
+                    this.Append(currNext.Accept(new ExprPrinter(this.Indent + "  ", PrintNewLines, OrSign, AndSign, NotSign) { Module = this.Module }).ToString());
                 }
             }
 
