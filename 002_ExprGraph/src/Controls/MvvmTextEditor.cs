@@ -194,7 +194,7 @@ namespace FourqlModeler.Controls
         private bool IsInsideError(int line, int column, ErrorDesc error)
         {
             // Is this error a single spot?
-            if (error.EndLine < 0 || error.EndColumn < 0)
+            if (error.EndLine <= 0 || error.EndColumn < 0)
             {
                 // Only test in case we are at the same line.
                 return error.StartLine == line && error.StartColumn <= column;
