@@ -65,7 +65,6 @@ namespace FourqlModeler.Commands
             if (errorMessage != null)
             {
                 MessageBox.Show("Failed to save the 4QL files: " + errorMessage, "Save failed");
-                return;
             }
 
             ModuleStorageViewModel.BuildModulesCommand.Execute(changedModules);
