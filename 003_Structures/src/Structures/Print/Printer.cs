@@ -46,9 +46,9 @@ namespace FourqlParser.Structures.Print {
 
         public string Module { get; set; }
 
-        private string OrSign = "OR";
-        private string AndSign = "AND";
-        private string NotSign = "NOT";
+        private string OrSign;
+        private string AndSign;
+        private string NotSign;
 
         private string ExistsSign = "EXISTS ";
         private string AllSign = "ALL ";
